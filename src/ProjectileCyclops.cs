@@ -1,0 +1,36 @@
+using UnityEngine;
+using UnityEngine.Advertisements;
+using UnityEngine.UI;
+using UnityEngine.Purchasing;
+
+public class ProjectileCyclops : FollowingProjectile {
+
+	public double damage;
+
+	protected override void OnHitEnemy(){
+		if(enemyToFollow != null){
+			// Boss multiplier of 3 + 0.2 per treeChaos1 point, applied after any crit.
+			float chaos1Percent = 3 + (0.2f * GameManager.Instance.treeChaos1);
+			int rand2 = Random.Range(0, 100);
+			if(rand2 < GameManager.Instance.treeChaos2) { //can bleed enemy
+				enemyToFollow.bleedEnemy(TowerType.Cyclops);
+			}
+
+			int rand = Random.Range(0, 100);
+			if(rand < TowerManager.Instance.getTowerCritChance(14)) {
+				damage = TowerManager.Instance.getTowerCritDmg(14);
+				doCritParticles();
+			}
+
+			if(enemyToFollow.type == EnemyType.Boss) {
+				damage = damage * chaos1Percent;
+			}
+
+			enemyToFollow.TakeDamage(damage, TowerType.Cyclops);
+			// Frost is applied on every hit, with no chance roll.
+			enemyToFollow.frostEnemy(TowerType.Cyclops);
+		}
+		
+		Destroy(gameObject);
+	}
+}

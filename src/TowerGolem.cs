@@ -1,0 +1,27 @@
+using UnityEngine;
+
+/// <summary>
+/// Plays the attack animation and fires at the primary target if present.
+/// </summary>
+public class TowerGolem : Tower
+{
+    public GameObject projectilePrefab;
+
+    Animator anim;
+
+    protected override void AttackEnemy()
+    {
+        base.AttackEnemy();
+
+        anim = this.gameObject.GetComponent<Animator>();
+        anim.Play("Attack");
+
+        if (targetEnemy != null)
+        {
+            GameObject tempProjectile = Instantiate(projectilePrefab, towerPieceToAttack.position, Quaternion.identity);
+            tempProjectile.GetComponent<ProjectileGolem>().enemyToFollow = targetEnemy;
+            // Damage comes from tower id 10 at launch.
+            tempProjectile.GetComponent<ProjectileGolem>().damage = TowerManager.Instance.getTowerDmg(10);
+        }
+    }
+}
