@@ -58,7 +58,7 @@ public static class Host
 				return null;
 			case "show":
 				object value = member(rest);
-				return rest + " = " + (value is Text ? ((Text)value).text : value is GameObject ? (((GameObject)value).activeSelf ? "shown" : "hidden") : Convert.ToString(value, CultureInfo.InvariantCulture));
+				return rest + " = " + (value is Text ? ((Text)value).text : value is GameObject ? (((GameObject)value).activeSelf ? "shown" : "hidden") : value is System.Collections.ICollection ? ((System.Collections.ICollection)value).Count + " items" : Convert.ToString(value, CultureInfo.InvariantCulture));
 			case "pause":
 				Engine.Pause(true);
 				return null;
