@@ -89,7 +89,7 @@ public static class Host
 				return found;
 			}
 			List<MonoBehaviour> all = Engine.FindAll(type);
-			return all.FirstOrDefault(b => b.gameObject.activeSelf) ?? all.FirstOrDefault();
+			return all.FirstOrDefault(b => b.gameObject.activeInHierarchy) ?? all.FirstOrDefault();
 		}
 		return Engine.Find(name);
 	}
@@ -104,13 +104,15 @@ public static class Host
 	}
 
 	/// <summary>
-	/// Calls the handler a tapped button is wired to. A purchase-complete handler is not reached
-	/// directly: the tap goes to the store's billing, which calls it only once paid.
+	/// Calls the handler a tapped button is wired to, through the button where the scene wires one.
+	/// The last argument takes the rest of the line, so it may name an object with spaces in its
+	/// name. A purchase-complete handler is not reached directly: the tap goes to the store's billing,
+	/// which calls it only once paid.
 	/// </summary>
 	static void tap(string text)
 	{
 		int dot = text.IndexOf('.');
-		string[] call = text.Substring(dot + 1).Split(' ');
+		string[] call = text.Substring(dot + 1).Split(' ', 2);
 		object owner = target(text.Substring(0, dot));
 		if (owner is GameObject)
 		{
@@ -120,18 +122,23 @@ public static class Host
 		{
 			if (pack.onPurchaseComplete.Target == owner && pack.onPurchaseComplete.Method.Name == call[0])
 			{
-				pack.Purchase();
+				Engine.Click(pack, "Purchase");
 				return;
 			}
 		}
+		if (call.Length == 1 && Engine.Click(owner, call[0]))
+		{
+			return;
+		}
 		MethodInfo method = findMethod(owner, call);
 		ParameterInfo[] parameters = method.GetParameters();
+		string[] words = parameters.Length == 0 ? new string[0] : call[1].Split(' ', parameters.Length);
 		object[] args = new object[parameters.Length];
 		for (int i = 0; i < args.Length; i++)
 		{
 			Type kind = parameters[i].ParameterType;
-			GameObject named = Engine.Find(call[i + 1]);
-			args[i] = kind == typeof(GameObject) ? named : typeof(Component).IsAssignableFrom(kind) ? Engine.FindAll(kind).First(b => b.gameObject == named) : Convert.ChangeType(call[i + 1], kind, CultureInfo.InvariantCulture);
+			GameObject named = Engine.Find(words[i]);
+			args[i] = kind == typeof(GameObject) ? named : typeof(Component).IsAssignableFrom(kind) ? Engine.FindAll(kind).First(b => b.gameObject == named) : Convert.ChangeType(words[i], kind, CultureInfo.InvariantCulture);
 		}
 		try
 		{
@@ -149,7 +156,7 @@ public static class Host
 		for (Type type = owner.GetType(); type != null; type = type.BaseType)
 		{
 			MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly)
-				.FirstOrDefault(m => m.Name == call[0] && m.GetParameters().Length == call.Length - 1);
+				.FirstOrDefault(m => m.Name == call[0] && (m.GetParameters().Length > 0) == (call.Length > 1));
 			if (method != null)
 			{
 				return method;

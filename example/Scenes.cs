@@ -5,7 +5,9 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.Events;
 using UnityEngine.Purchasing;
+using UnityEngine.UI;
 
 public static class Scenes
 {
@@ -50,6 +52,16 @@ public static class Scenes
 		GameObject g = new GameObject(name);
 		g.SetActive(active);
 		return g;
+	}
+
+	/// <summary>
+	/// A button of the panel, wired to a handler.
+	/// </summary>
+	static Button button(GameObject panel, string name, object target, string handler)
+	{
+		Button b = child(panel, name).AddComponent<Button>();
+		b.onClick.AddListener((UnityAction)Delegate.CreateDelegate(typeof(UnityAction), target, handler));
+		return b;
 	}
 
 	static void set(object target, string field, object value)
@@ -165,8 +177,13 @@ public static class Scenes
 		equipPrefab.transform.SetParent(prefabs, false);
 		child(equipPrefab, "Button New Equip").AddComponent<EquipCollectButton>();
 		child(equipPrefab, "Upgrade Button").AddComponent<EquipUpgradeButton>();
-		EquipmentTableManager equipTable = make<EquipmentTableManager>("equipTable");
+		// The item tables sit together on the holder that the claim pop-ups hide and show again.
+		GameObject tableMenus = new GameObject("tableMenus");
+		equipment.tableMenus = tableMenus;
+		auras.tableMenus = tableMenus;
+		EquipmentTableManager equipTable = make<EquipmentTableManager>("equipTable", tableMenus.transform);
 		equipTable.tableCellPrefab = equipPrefab;
+		equipTable.tableCellParent = child(equipTable.gameObject, "Equip Cells");
 		equipTable.towerEquipList.Add(equipment.newEquipToClaim = make<Equipment>("newEquipToClaim", equipment.transform));
 		for (int n = 1; n <= 20; n++)
 		{
@@ -187,28 +204,51 @@ public static class Scenes
 		child(towerCell, "Upgrade Button").AddComponent<UpgradeButtonClicked>();
 		TowersTableManager towersTable = make<TowersTableManager>("towersTable");
 		towersTable.tableCellPrefab = towerCell;
+		towersTable.tableCellParent = child(towersTable.gameObject, "Tower Cells");
 		ui.towersTable = towersTable.gameObject;
 		ui.equipTable = equipTable.gameObject;
 
 		GameObject blueprintCell = new GameObject("Blueprint Cell");
 		blueprintCell.transform.SetParent(prefabs, false);
 		child(blueprintCell, "Upgrade Button").AddComponent<BlueprintUpgradeButton>();
-		BlueprintTableManager blueprints = make<BlueprintTableManager>("blueprintsTable");
+		BlueprintTableManager blueprints = make<BlueprintTableManager>("blueprintsTable", tableMenus.transform);
 		blueprints.tableCellPrefab = blueprintCell;
-		blueprints.tableCellParent = new GameObject("Blueprint Cells");
-		child(blueprints.tableCellParent, "Purchase New");
+		blueprints.tableCellParent = child(blueprints.gameObject, "Blueprint Cells");
+		GameObject purchase = child(blueprints.tableCellParent, "Purchase New");
 		child(blueprints.tableCellParent, "Blueprint List");
+		button(purchase, "Upgrade Button", blueprints, "newBlueprintButtonClicked");
 		ui.blueprintsTable = blueprints.gameObject;
 
 		StatsTableManager stats = make<StatsTableManager>("statsPanel");
 		for (int n = 1; n <= 20; n++)
 		{
-			stats.towerStatsTexts.Add(make<UnityEngine.UI.Text>("Stats " + n, stats.transform));
+			stats.towerStatsTexts.Add(make<Text>("Stats " + n, stats.transform));
 		}
 		ui.statsPanel = stats.gameObject;
-		ui.skillTreePanel = make<SkillTreeManager>("skillTreePanel").gameObject;
-		ui.achievementsPanel = make<AchievementsManager>("achievementsPanel").gameObject;
-		ui.missionsPanel = make<MissionsManager>("missionsPanel").gameObject;
+		// The tree's nodes are read by their objects' names, "Normal1" to "Support8".
+		SkillTreeManager tree = make<SkillTreeManager>("skillTreePanel");
+		foreach (FieldInfo field in typeof(SkillTreeManager).GetFields())
+		{
+			if (field.FieldType == typeof(Button) && field.Name != "upgButton")
+			{
+				field.SetValue(tree, make<Button>(char.ToUpper(field.Name[0]) + field.Name.Substring(1), tree.transform));
+			}
+		}
+		tree.upgButton = button(tree.gameObject, "upgButton", tree, "clickedUpgButton");
+		ui.skillTreePanel = tree.gameObject;
+		AchievementsManager achievements = make<AchievementsManager>("achievementsPanel");
+		achievements.contentPanel = child(achievements.gameObject, "contentPanel");
+		for (int i = 1; i <= 15; i++)
+		{
+			button(child(achievements.contentPanel, "Ach" + i), "Button", achievements, "collectAch" + i);
+		}
+		ui.achievementsPanel = achievements.gameObject;
+		MissionsManager missions = make<MissionsManager>("missionsPanel");
+		for (int i = 1; i <= 6; i++)
+		{
+			set(missions, "m" + i + "Button", button(missions.gameObject, "m" + i + "Button", missions, "collectMission" + i));
+		}
+		ui.missionsPanel = missions.gameObject;
 		ui.settingsPanel = make<SettingsManager>("settingsPanel").gameObject;
 		ui.iapBoostsTable = make<IAPBoostsManager>("iapBoostsTable").gameObject;
 		ui.iapCoinsTable = make<IAPCoinsManager>("iapCoinsTable").gameObject;
@@ -219,20 +259,36 @@ public static class Scenes
 
 		ui.skillMenuPanel = new GameObject("skillMenuPanel");
 		SkillMenuBar bar = make<SkillMenuBar>("SkillMenuBar", ui.skillMenuPanel.transform);
-		child(bar.gameObject, "Text").AddComponent<UnityEngine.UI.Text>();
+		child(bar.gameObject, "Text").AddComponent<Text>();
 		bar.towerNum = 1;
 		bar.skillNum = 1;
 		bar.useSkill = towerManager.skill1Knight;
 
-		// The ruby packs and skip-ads are bought through the store's billing.
+		// The store's items, whose buttons the tables enable while the rubies cover them. The ruby
+		// packs and skip-ads are bought through the store's billing.
+		IAPBoostsManager boosts = ui.iapBoostsTable.GetComponent<IAPBoostsManager>();
+		foreach (string kind in new[] { "Dmg", "Coins", "Gems", "Orbs" })
+		{
+			set(boosts, kind.ToLower() + "Button", button(boosts.gameObject, kind, ui, "IAP3x" + kind + "Clicked").gameObject);
+		}
+		foreach (GameObject table in new[] { ui.iapCoinsTable, ui.iapGemsTable, ui.iapSkillPointsTable, ui.iapEquipTable, ui.iapAurasTable })
+		{
+			MonoBehaviour manager = (MonoBehaviour)Engine.FindAll(typeof(MonoBehaviour)).Find(b => b.gameObject == table);
+			for (int i = 1; i <= 4; i++)
+			{
+				set(manager, "button" + i, button(table, "Button " + i, ui, "IAP" + table.name.Replace("iap", "").Replace("Table", "") + i + "Clicked").gameObject);
+			}
+		}
 		ui.iapRubiesTable = new GameObject("iapRubiesTable");
 		for (int i = 1; i <= 7; i++)
 		{
-			IAPButton pack = make<IAPButton>(i < 7 ? "RubyPack" + i : "SkipAds", ui.iapRubiesTable.transform);
+			IAPButton pack = make<IAPButton>(i < 7 ? "RubyPack" + i : "SkipAds", i < 7 ? ui.iapRubiesTable.transform : boosts.transform);
+			pack.GetComponent<Button>().onClick.AddListener(pack.Purchase);
 			pack.onPurchaseStarted = ui.OnPurchaseStarted;
 			pack.onPurchaseFailed = ui.OnPurchaseFailed;
 			pack.onPurchaseComplete = (Action)Delegate.CreateDelegate(typeof(Action), ui, i < 7 ? "IAPRuby" + i + "Clicked" : "IAPSkipAdsClicked");
 		}
+		boosts.skipAdsButton = Engine.Find("SkipAds");
 
 		foreach (GameObject g in new[] { equipTable.gameObject, towersTable.gameObject, blueprints.gameObject, stats.gameObject, ui.skillTreePanel, ui.achievementsPanel,
 			ui.missionsPanel, ui.settingsPanel, ui.iapBoostsTable, ui.iapCoinsTable, ui.iapGemsTable, ui.iapSkillPointsTable, ui.iapEquipTable, ui.iapAurasTable,

@@ -100,13 +100,10 @@ public class PlayManager : MonoBehaviour
 	{
 		DateTime now = DateTime.Now;
 		DateTime awayTime = Convert.ToDateTime (GameManager.Instance.timeAwayTime);
+		GameManager.Instance.timeAwaySecs = Math.Max (0, (int)now.Subtract (awayTime).TotalSeconds);
 		if (now < awayTime || now < Convert.ToDateTime (GameManager.Instance.lastDailyDate))
 		{
 			GameManager.Instance.punishCheaters ();
-		}
-		else
-		{
-			GameManager.Instance.timeAwaySecs = (int)now.Subtract (awayTime).TotalSeconds;
 		}
 	}
 

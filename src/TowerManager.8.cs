@@ -160,12 +160,12 @@ public partial class TowerManager : MonoBehaviour
             // frame.
             GameObject particles = Instantiate(explosionFullScreenParticles);
             Destroy(particles, 5);
-            for (int i = 0; i < EnemyManager.Instance.Enemies.Count; i++)
+            for (int i = EnemyManager.Instance.Enemies.Count - 1; i >= 0; i--)
             {
                 Enemy enemy = EnemyManager.Instance.Enemies[i];
                 // The enemy list can hold null entries, so they are skipped rather than
-                // dereferenced. The loop reads Count on every pass, so it follows the list as it
-                // stands while the damage is being applied.
+                // dereferenced. The loop runs backwards because a kill unregisters the enemy at
+                // once and shortens the list.
                 if (enemy != null)
                 {
                     // Each enemy takes a tenth of its own maximum health, not a fixed amount, so

@@ -66,6 +66,7 @@ public class StartTests
 	public void ARubyPackIsAnsweredUnpaid()
 	{
 		Play.Playing();
+		Play.Tap("UIManager.clickedIAPButton");
 		Play.Tap("UIManager.IAPRuby1Clicked");
 		Assert.Equal("Purchase Failed :(", UIManager.Instance.iapBgText.text);
 		Assert.Equal(0, GameManager.Instance.rubiesAmt);

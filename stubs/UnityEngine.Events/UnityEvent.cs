@@ -19,6 +19,11 @@ namespace UnityEngine.Events
 			listeners.Add(call);
 		}
 
+		internal bool calls(object target, string method)
+		{
+			return listeners.Exists(call => call.Target == target && call.Method.Name == method);
+		}
+
 		public void Invoke()
 		{
 			foreach (UnityAction call in listeners.ToArray())

@@ -34,7 +34,7 @@ namespace UnityEngine
 			get { return active; }
 		}
 
-		internal bool activeInHierarchy
+		public bool activeInHierarchy
 		{
 			get { return active && (ownTransform.parent == null || ownTransform.parent.gameObject.activeInHierarchy); }
 		}
