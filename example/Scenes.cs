@@ -139,6 +139,15 @@ public static class Scenes
 			towerManager.towerSkillIconList2.Add(new Sprite { name = towerNames[n - 1] + " Skill 2" });
 		}
 
+		// The buttons of the tower's menu and of the placement panel, which the game enables while
+		// mana, cooldowns, the move lock and the tutorial allow.
+		towerManager.activeSkillsMenu = panel("activeSkillsMenu");
+		button(towerManager.activeSkillsMenu, "Button 1", towerManager, "skill1Clicked");
+		button(towerManager.activeSkillsMenu, "Button 2", towerManager, "skill2Clicked");
+		button(towerManager.activeSkillsMenu, "Move Button", towerManager, "moveTower");
+		towerManager.confirmTowerPanel = panel("confirmTowerPanel");
+		button(towerManager.confirmTowerPanel, "ButtonNo", towerManager, "deniedPlacementClicked");
+
 		GameObject skills = new GameObject("Skills");
 		foreach (FieldInfo field in typeof(TowerManager).GetFields())
 		{

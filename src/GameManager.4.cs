@@ -984,6 +984,7 @@ public partial class GameManager : MonoBehaviour {
 			AuraTableManager.Instance.checkAuraAvailable();
 		}
 		waveNumber++;
+		totalWaves++;
 		
 		PlayManager.Instance.playedWaveOnce = false;
 		PlayManager.Instance.updateWeather();
