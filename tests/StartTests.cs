@@ -63,7 +63,7 @@ public class StartTests
 	}
 
 	[Fact]
-	public void ARubyPackIsAnsweredUnpaid()
+	public void ARealMoneyPurchaseIsAnsweredUnpaidUnlessATestPays()
 	{
 		Play.Playing();
 		Play.Tap("UIManager.clickedIAPButton");
@@ -71,9 +71,18 @@ public class StartTests
 		Assert.Equal("Purchase Failed :(", UIManager.Instance.iapBgText.text);
 		Assert.Equal(0, GameManager.Instance.rubiesAmt);
 
+		Play.Tap("UIManager.menuIAPBoosts");
+		Play.Tap("UIManager.IAPSkipAdsClicked");
+		Assert.Equal("Purchase Failed :(", UIManager.Instance.iapBgText.text);
+		Assert.Equal(0, GameManager.Instance.iapSkipAds);
+
+		IAPButton.payNextPurchase = true;
+		Play.Tap("UIManager.IAPSkipAdsClicked");
+		Assert.Equal(1, GameManager.Instance.iapSkipAds);
+		Play.Tap("UIManager.menuIAPRubies");
 		IAPButton.payNextPurchase = true;
 		Play.Tap("UIManager.IAPRuby1Clicked");
 		Assert.Equal("Success!", UIManager.Instance.iapBgText.text);
-		Assert.True(GameManager.Instance.rubiesAmt > 0);
+		Assert.Equal(125, GameManager.Instance.rubiesAmt);
 	}
 }
