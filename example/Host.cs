@@ -94,13 +94,27 @@ public static class Host
 		return Engine.Find(name);
 	}
 
+	/// <summary>
+	/// A field or property of a script; after it, a path of child names reaches the Text of a child
+	/// of that object, as in UIManager.videoAdPanel2/Reward Text.
+	/// </summary>
 	static object member(string path)
 	{
 		int dot = path.IndexOf('.');
 		object owner = target(path.Substring(0, dot));
-		string name = path.Substring(dot + 1);
-		FieldInfo field = owner.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-		return field != null ? field.GetValue(owner) : owner.GetType().GetProperty(name).GetValue(owner);
+		string[] names = path.Substring(dot + 1).Split('/');
+		FieldInfo field = owner.GetType().GetField(names[0], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+		object value = field != null ? field.GetValue(owner) : owner.GetType().GetProperty(names[0]).GetValue(owner);
+		if (names.Length == 1)
+		{
+			return value;
+		}
+		Transform child = value is GameObject ? ((GameObject)value).transform : ((Component)value).transform;
+		foreach (string name in names.Skip(1))
+		{
+			child = child.Find(name);
+		}
+		return child.GetComponent<Text>();
 	}
 
 	/// <summary>
