@@ -65,8 +65,7 @@ namespace UnityEngine
 
 	public enum Space
 	{
-		World,
-		Self
+		World
 	}
 
 	/// <summary>
@@ -154,10 +153,12 @@ namespace UnityEngine
 			localRotation = localRotation * Quaternion.Euler(xAngle, yAngle, zAngle);
 		}
 
+		/// <summary>
+		/// Turns about the world's axes.
+		/// </summary>
 		public void Rotate(Vector3 eulers, Space relativeTo)
 		{
-			Quaternion turn = Quaternion.Euler(eulers.x, eulers.y, eulers.z);
-			localRotation = relativeTo == Space.World ? turn * localRotation : localRotation * turn;
+			localRotation = Quaternion.Euler(eulers.x, eulers.y, eulers.z) * localRotation;
 		}
 	}
 

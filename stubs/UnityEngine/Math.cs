@@ -14,11 +14,6 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public static Vector3 zero
-		{
-			get { return new Vector3(0, 0, 0); }
-		}
-
 		public static Vector3 one
 		{
 			get { return new Vector3(1, 1, 1); }
@@ -206,19 +201,14 @@ namespace UnityEngine
 			this.a = a;
 		}
 
-		public Color(float r, float g, float b) : this(r, g, b, 1f)
-		{
-		}
-
-		public static Color white { get { return new Color(1, 1, 1); } }
-		public static Color black { get { return new Color(0, 0, 0); } }
-		public static Color red { get { return new Color(1, 0, 0); } }
-		public static Color green { get { return new Color(0, 1, 0); } }
-		public static Color blue { get { return new Color(0, 0, 1); } }
-		public static Color yellow { get { return new Color(1, 0.92f, 0.016f); } }
-		public static Color cyan { get { return new Color(0, 1, 1); } }
-		public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
-		public static Color grey { get { return gray; } }
+		public static Color white { get { return new Color(1, 1, 1, 1); } }
+		public static Color black { get { return new Color(0, 0, 0, 1); } }
+		public static Color red { get { return new Color(1, 0, 0, 1); } }
+		public static Color green { get { return new Color(0, 1, 0, 1); } }
+		public static Color blue { get { return new Color(0, 0, 1, 1); } }
+		public static Color yellow { get { return new Color(1, 0.92f, 0.016f, 1); } }
+		public static Color cyan { get { return new Color(0, 1, 1, 1); } }
+		public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f, 1); } }
 
 		public override string ToString()
 		{
@@ -228,19 +218,9 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
-		public static float Clamp(float value, float min, float max)
-		{
-			return value < min ? min : value > max ? max : value;
-		}
-
-		public static int Clamp(int value, int min, int max)
-		{
-			return value < min ? min : value > max ? max : value;
-		}
-
 		public static float Clamp01(float value)
 		{
-			return Clamp(value, 0f, 1f);
+			return value < 0f ? 0f : value > 1f ? 1f : value;
 		}
 	}
 }
