@@ -51,10 +51,11 @@ public class MenuTests
 		Play.Build(1, "TowerSlot_01");
 		Play.Enemy(-9, 0).health = 1;
 		Play.Wait(4);
+		// Crits and chests come by chance.
 		string[] sounds = { "spawn", "hit", "death", "coin" };
 		if (soundOn == 1)
 		{
-			Assert.Equal(sounds, Engine.playedSounds.ToArray());
+			Assert.Equal(sounds, Engine.playedSounds.FindAll(s => s != "crit" && s != "chest"));
 		}
 		else
 		{
