@@ -12,8 +12,8 @@ using UnityEngine.UI;
 public static class Host
 {
 	/// <summary>
-	/// Loads the Loading scene and plays until it has loaded the Game scene, printing the loading
-	/// text as it changes.
+	/// Loads the Loading scene and plays until it has loaded the Game scene and that scene has
+	/// started, printing the loading text as it changes.
 	/// </summary>
 	public static void Start()
 	{
@@ -30,12 +30,14 @@ public static class Host
 				Console.WriteLine(shown);
 			}
 		}
+		Engine.Frame();
 	}
 
 	/// <summary>
 	/// Does what one line of input asks and returns what it shows:
 	/// tap Target.handler [args], type Target.field text, wait seconds, show Target.member,
-	/// pause, resume, quit.
+	/// pause, resume, quit. A tap is followed by one frame, as a finger's taps never fall in the
+	/// same frame. A name that finds nothing throws a MissingMemberException.
 	/// </summary>
 	public static string Run(string line)
 	{
@@ -45,6 +47,7 @@ public static class Host
 		{
 			case "tap":
 				tap(rest);
+				Engine.Frame();
 				return null;
 			case "type":
 				string[] typed = rest.Split(' ', 2);
@@ -101,10 +104,15 @@ public static class Host
 	static object member(string path)
 	{
 		int dot = path.IndexOf('.');
-		object owner = target(path.Substring(0, dot));
+		object owner = dot < 0 ? null : target(path.Substring(0, dot));
 		string[] names = path.Substring(dot + 1).Split('/');
-		FieldInfo field = owner.GetType().GetField(names[0], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-		object value = field != null ? field.GetValue(owner) : owner.GetType().GetProperty(names[0]).GetValue(owner);
+		FieldInfo field = owner == null ? null : owner.GetType().GetField(names[0], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+		PropertyInfo property = owner == null ? null : owner.GetType().GetProperty(names[0]);
+		if (field == null && property == null)
+		{
+			throw new MissingMemberException("no such member: " + path);
+		}
+		object value = field != null ? field.GetValue(owner) : property.GetValue(owner);
 		if (names.Length == 1)
 		{
 			return value;
@@ -119,6 +127,7 @@ public static class Host
 
 	/// <summary>
 	/// Calls the handler a tapped button is wired to, through the button where the scene wires one.
+	/// A tap on what is not shown, the tapped object or an object it passes, does nothing.
 	/// The last argument takes the rest of the line, so it may name an object with spaces in its
 	/// name. A purchase-complete handler is not reached directly: the tap goes to the store's billing,
 	/// which calls it only once paid.
@@ -127,10 +136,15 @@ public static class Host
 	{
 		int dot = text.IndexOf('.');
 		string[] call = text.Substring(dot + 1).Split(' ', 2);
-		object owner = target(text.Substring(0, dot));
+		object owner = dot < 0 ? null : target(text.Substring(0, dot));
 		if (owner is GameObject)
 		{
-			owner = Engine.FindAll(typeof(MonoBehaviour)).First(b => b.gameObject == (GameObject)owner && findMethod(b, call) != null);
+			owner = Engine.FindAll(typeof(MonoBehaviour)).FirstOrDefault(b => b.gameObject == (GameObject)owner && findMethod(b, call) != null);
+		}
+		MethodInfo method = owner == null ? null : findMethod(owner, call);
+		if (method == null)
+		{
+			throw new MissingMemberException("no such member: " + text.Split(' ')[0]);
 		}
 		foreach (IAPButton pack in Engine.FindAll(typeof(IAPButton)))
 		{
@@ -144,7 +158,10 @@ public static class Host
 		{
 			return;
 		}
-		MethodInfo method = findMethod(owner, call);
+		if (!((MonoBehaviour)owner).gameObject.activeInHierarchy)
+		{
+			return;
+		}
 		ParameterInfo[] parameters = method.GetParameters();
 		string[] words = parameters.Length == 0 ? new string[0] : call[1].Split(' ', parameters.Length);
 		object[] args = new object[parameters.Length];
@@ -152,7 +169,16 @@ public static class Host
 		{
 			Type kind = parameters[i].ParameterType;
 			GameObject named = Engine.Find(words[i]);
-			args[i] = kind == typeof(GameObject) ? named : typeof(Component).IsAssignableFrom(kind) ? Engine.FindAll(kind).First(b => b.gameObject == named) : Convert.ChangeType(words[i], kind, CultureInfo.InvariantCulture);
+			bool passed = kind == typeof(GameObject) || typeof(Component).IsAssignableFrom(kind);
+			if (passed && !named)
+			{
+				throw new MissingMemberException("no such object: " + words[i]);
+			}
+			if (passed && !named.activeInHierarchy)
+			{
+				return;
+			}
+			args[i] = kind == typeof(GameObject) ? named : passed ? Engine.FindAll(kind).First(b => b.gameObject == named) : Convert.ChangeType(words[i], kind, CultureInfo.InvariantCulture);
 		}
 		try
 		{

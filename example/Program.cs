@@ -11,7 +11,15 @@ while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
 {
 	if (line.Trim().Length > 0)
 	{
-		string shown = Host.Run(line);
+		string shown;
+		try
+		{
+			shown = Host.Run(line);
+		}
+		catch (MissingMemberException e)
+		{
+			shown = e.Message;
+		}
 		if (shown != null)
 		{
 			Console.WriteLine(shown);

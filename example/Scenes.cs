@@ -146,6 +146,7 @@ public static class Scenes
 		button(towerManager.activeSkillsMenu, "Button 2", towerManager, "skill2Clicked");
 		button(towerManager.activeSkillsMenu, "Move Button", towerManager, "moveTower");
 		towerManager.confirmTowerPanel = panel("confirmTowerPanel");
+		button(towerManager.confirmTowerPanel, "ButtonYes", towerManager, "confirmPlacementClicked");
 		button(towerManager.confirmTowerPanel, "ButtonNo", towerManager, "deniedPlacementClicked");
 
 		GameObject skills = new GameObject("Skills");

@@ -9,7 +9,7 @@ public class CombatTests
 	{
 		Play.Playing(() => PlayerPrefs.SetString("Tower 1 Damage", "1000"));
 		Play.Build(1, "TowerSlot_01");
-		Play.Wait(1.1f);
+		Play.Wait(1f);
 		Assert.Equal(14, WaveManager.Instance.enemiesToSpawn.listOfEnemies.Count);
 		Vector3 first = EnemyManager.Instance.Enemies[0].transform.position;
 		Assert.InRange(first.x, -10f, -9.8f);
@@ -59,8 +59,10 @@ public class CombatTests
 		Assert.Equal(1, GameManager.Instance.tower1Kills);
 		Assert.Equal(1, GameManager.Instance.achEnemiesKilled);
 
+		// One kill in a hundred drops a chest, worth ten.
+		CoinDropManager coin = Play.Live<CoinDropManager>()[0];
 		Play.Wait(2);
-		Assert.Equal(gold + 1, GameManager.Instance.goldAmt);
+		Assert.Equal(gold + (coin.isChest ? 10 : 1), GameManager.Instance.goldAmt);
 		Assert.Contains("coin", Engine.playedSounds);
 		Assert.Empty(EnemyManager.Instance.Enemies);
 	}
@@ -103,7 +105,7 @@ public class CombatTests
 		Play.Field();
 		Play.Build(1, "TowerSlot_01");
 		Enemy enemy = Play.Enemy(-9, 0);
-		Play.Wait(1.05f);
+		Play.Wait(1f);
 		ProjectileKnight shot = Play.Live<ProjectileKnight>()[0];
 		enemy.isDead = true;
 		double health = enemy.health;

@@ -21,7 +21,7 @@ static class Play
 		{
 			savedBefore();
 		}
-		Start();
+		Host.Start();
 	}
 
 	/// <summary>
@@ -62,13 +62,7 @@ static class Play
 	public static void Restart()
 	{
 		Engine.Reset();
-		Start();
-	}
-
-	static void Start()
-	{
 		Host.Start();
-		Engine.Frame();
 	}
 
 	public static void Wait(float seconds)

@@ -186,7 +186,7 @@ public class TowerTests
 		ActiveSkill skill = TowerManager.Instance.skill1Knight;
 		Assert.Equal(TowerManager.Instance.getTowerMaxMana(1) - TowerManager.Instance.getSkillManaCost1(1), GameManager.Instance.tower1CurrentMana);
 		Assert.True(skill.isActive);
-		Assert.Equal(TowerManager.Instance.getSkill1TimeActive(1), skill.timeActive);
+		Assert.Equal(TowerManager.Instance.getSkill1TimeActive(1) - Time.deltaTime, skill.timeActive, 3);
 		Assert.Equal(45, skill.cooldown);
 
 		Enemy enemy = Play.Enemy(5, 0);
