@@ -682,6 +682,9 @@ public class Enemy : MonoBehaviour
 			transform.position = targetLocation;
 			wayPointIndex = 0;
 		} else {
+			Destroy (frostEffect);
+			Destroy (slowEffect);
+			Destroy (stunEffect);
 			EnemyManager.Instance.UnRegister (this);
 			gameObject.GetComponent<BoxCollider> ().enabled = false;
 			gameObject.AddComponent<AutoScaler> ().scaleSpeed = -2;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -35,11 +36,17 @@ public class CombatTests
 			boss = EnemyManager.Instance.Enemies.Find(e => e.type == EnemyType.Boss);
 		}
 		Assert.Contains("boss", Engine.playedSounds);
+		boss.frostEnemy(TowerType.Snowblower);
+		Play.Wait(0.5f);
+		GameObject frost = (GameObject)typeof(Enemy).GetField("frostEffect", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(boss);
+		Assert.True(frost);
 		for (int i = 0; i < 120 && boss; i++)
 		{
+			boss.frostEnemy(TowerType.Snowblower);
 			Play.Wait(0.5f);
 		}
 		Assert.False(boss);
+		Assert.False(frost);
 		Assert.Equal(1, GameManager.Instance.waveNumber);
 		Assert.Equal(0, GameManager.Instance.achBossesKilled);
 		Assert.InRange(WaveManager.Instance.enemiesToSpawn.listOfEnemies.Count, 14, 15);
