@@ -266,10 +266,10 @@ public partial class GameManager : MonoBehaviour {
 		{
 			mapToUse = 1;
 		}
-		gemsAmt = gemsAmt + getPrestigeGemsAmt(waveNumber);
-		orbsAmt = orbsAmt + getOrbsAmount(waveNumber);
 		totalGemsEarned = totalGemsEarned + getPrestigeGemsAmt(waveNumber);
 		totalOrbsEarned = totalOrbsEarned + getOrbsAmount(waveNumber);
+		gemsAmt = gemsAmt + getPrestigeGemsAmt(waveNumber);
+		orbsAmt = orbsAmt + getOrbsAmount(waveNumber);
 		
 		float currPrestigeWave;
 		// The player keeps 10% of the waves reached, plus 1% per preservation level. For example,

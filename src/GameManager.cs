@@ -391,8 +391,8 @@ public partial class GameManager : MonoBehaviour
     {
         if (paused)
         {
-            // Only the pause path saves without setting timeAwayTime, so a pause save stores
-            // whatever timeAwayTime already held rather than the pause moment.
+            // saveOldData stamps Time Away Time with the current moment itself, so a pause save
+            // stores the pause moment even if the game is then killed in the background.
             saveOldData();
         }
         else

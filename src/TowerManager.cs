@@ -612,7 +612,7 @@ public partial class TowerManager : MonoBehaviour {
 
 	public int getMaxLevelUpAmt(int towerNum)
 	{
-		// Levels are counted while the running total stays strictly below gold. Each next level
+		// Levels are counted while the running total stays at or below gold. Each next level
 		// costs 12% more, rounded. For example, with a one-level cost of 100 and gold 250: 100 <
 		// 250 counts 1, 212 < 250 counts 2, and 337 ends the loop, giving 2.
 		int levelsCanAfford = 0;
@@ -622,7 +622,7 @@ public partial class TowerManager : MonoBehaviour {
 		do
 		{
 			totalCostCounter += currCost;
-			if (totalCostCounter < currGoldAmt)
+			if (totalCostCounter <= currGoldAmt)
 			{
 				levelsCanAfford++;
 			}

@@ -566,7 +566,9 @@ public class UIManager : MonoBehaviour {
         showAdReward();
     }
     void HandleShowResult (UnityEngine.Advertisements.ShowResult result) {
-        showAdReward();
+        if(result == UnityEngine.Advertisements.ShowResult.Finished) {
+            showAdReward();
+        }
     }
 
     private void showAdReward() {
