@@ -20,7 +20,7 @@ public class PlayManager : MonoBehaviour
 	/// <summary>
 	/// Seconds the white fade of a prestige lasts before the Game scene is loaded again.
 	/// </summary>
-	const float prestigeFadeSecs = 4f;
+	public const float prestigeFadeSecs = 4f;
 
 	/// <summary>
 	/// Set once the current wave's enemies are all gone; kills then no longer count for the towers

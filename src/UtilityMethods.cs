@@ -14,8 +14,8 @@ public static class UtilityMethods {
 	}
 
 	public static void MoveUiElementToWorldPosition(RectTransform rectTransform, Vector3 worldPosition) {
-		Vector2 viewportPosition = Camera.main.WorldToScreenPoint(worldPosition);
+		Vector2 screenPosition = Camera.main.WorldToScreenPoint(worldPosition);
 
-		rectTransform.position = viewportPosition;
+		rectTransform.position = screenPosition;
 	}
 }

@@ -16,8 +16,7 @@ public partial class GameManager : MonoBehaviour {
 	/// </summary>
 	public void loadV2()
 	{
-		// Marks this save as migrated. Whatever reads hasV2 only checks that it is set, so the
-		// exact value does not matter to this method.
+		// Marks this save as migrated: loadOldData calls this only while hasV2 is not "X".
 		hasV2 = "X";
 		
 		
@@ -119,16 +118,16 @@ public partial class GameManager : MonoBehaviour {
 		
 		
 		
-		int ranMission;
+		int ranMission5;
 		// Random.Range with int arguments excludes the maximum, so this yields only 1 or 2.
 		// Widening the choice needs the upper bound raised too.
-		ranMission = UnityEngine.Random.Range(1, 3);
-		if (ranMission == 1)
+		ranMission5 = UnityEngine.Random.Range(1, 3);
+		if (ranMission5 == 1)
 		{
 			mission5Title = "waves";
 			mission5Value2 = UnityEngine.Random.Range(750, 1000);
 		}
-		else if (ranMission == 2)
+		else if (ranMission5 == 2)
 		{
 			mission5Title = "enemies";
 			mission5Value2 = UnityEngine.Random.Range(5000, 7500);
@@ -141,15 +140,15 @@ public partial class GameManager : MonoBehaviour {
 		
 		mission5Completed = 0;
 		
-		int ranMission2;
+		int ranMission6;
 		// Yields 1 or 2 only, because the upper bound is exclusive.
-		ranMission2 = UnityEngine.Random.Range(1, 3);
-		if (ranMission2 == 1)
+		ranMission6 = UnityEngine.Random.Range(1, 3);
+		if (ranMission6 == 1)
 		{
 			mission6Title = "prestige";
 			mission6Value2 = UnityEngine.Random.Range(7, 10);
 		}
-		else if (ranMission2 == 2)
+		else if (ranMission6 == 2)
 		{
 			mission6Title = "equipment";
 			mission6Value2 = UnityEngine.Random.Range(20, 30);
@@ -194,22 +193,22 @@ public partial class GameManager : MonoBehaviour {
 	
 		int nextBonusWave = 50;
 		int amountToAdd = 1;
-		bool addNextWave = false;
+		bool addTwoNext = false;
 		
 		for (int i=1;i < onWaveNum;i++)
 		{
 			newAmt = newAmt + amountToAdd;
 			if (i >= nextBonusWave)
 			{
-				if (addNextWave)
+				if (addTwoNext)
 				{
 					amountToAdd = amountToAdd + 2;
-					addNextWave = false;
+					addTwoNext = false;
 				}
 				else
 				{
 					amountToAdd = amountToAdd + 1;
-					addNextWave = true;
+					addTwoNext = true;
 				}
 				nextBonusWave = nextBonusWave + 25;
 			}
@@ -786,7 +785,7 @@ public partial class GameManager : MonoBehaviour {
 		// Alpha is forced to 0 first, so CrossFadeAlpha fades from transparent to opaque over 4
 		// seconds.
 		PlayManager.Instance.whiteBg.GetComponent<UnityEngine.UI.Image>().canvasRenderer.SetAlpha(0f);
-		PlayManager.Instance.whiteBg.GetComponent<UnityEngine.UI.Image>().CrossFadeAlpha(1f, 4f, false);
+		PlayManager.Instance.whiteBg.GetComponent<UnityEngine.UI.Image>().CrossFadeAlpha(1f, PlayManager.prestigeFadeSecs, false);
 		PlayManager.Instance.prestigeTimer = 0.01f;
 	}
 	
@@ -797,8 +796,7 @@ public partial class GameManager : MonoBehaviour {
 	public void setNewMissions()
 	{
 		
-		string currDate = System.DateTime.Now.ToString("yyyy/MM/dd");
-		missionOnDate = currDate;
+		missionOnDate = DateTime.Now.ToString("yyyy/MM/dd");
 		
 
 		int ranMission;
@@ -1088,25 +1086,25 @@ public partial class GameManager : MonoBehaviour {
 		float skillMult = 1f;
 		
 		
-		// Skill gold bonuses add together, each scaled by the aura. With shaman level 2 (aura 1.1)
+		// Skill gold bonuses add together, each scaled by Shaman's Spirit. With its level 2 (1.1)
 		// and two skills active, the Knight gives 0.55 and the Forest Guard 1.1, so skillMult is
 		// 2.65.
-		float auraMult = 1f + (0.05f * Instance.bpShamansSpiritLevel);
+		float spiritMult = 1f + (0.05f * Instance.bpShamansSpiritLevel);
 		
 		
 		if (TowerManager.Instance.skill2Knight.isActive)
 		{
-			skillMult = skillMult + (0.5f * auraMult);
+			skillMult = skillMult + (0.5f * spiritMult);
 			isSkillActive = true;
 		}
 		if (TowerManager.Instance.skill1Compsognathus.isActive)
 		{
-			skillMult = skillMult + (0.75f * auraMult);
+			skillMult = skillMult + (0.75f * spiritMult);
 			isSkillActive = true;
 		}
 		if (TowerManager.Instance.skill1ForestGuard.isActive)
 		{
-			skillMult = skillMult + (1f * auraMult);
+			skillMult = skillMult + (1f * spiritMult);
 			isSkillActive = true;
 		}
 		
@@ -1116,8 +1114,7 @@ public partial class GameManager : MonoBehaviour {
 		amountToDrop = Math.Round(amountToDrop, 0);
 		
 		CoinDropManager coinDrop;
-		coinDrop = Instantiate(PlayManager.Instance.coinPrefab, enemyLoc, Quaternion.identity)
-			as CoinDropManager;
+		coinDrop = Instantiate(PlayManager.Instance.coinPrefab, enemyLoc, Quaternion.identity);
 		// Any multiplier above 1 marks the drop as a boss drop.
 		if (bossGoldMult > 1)
 		{
@@ -1146,98 +1143,98 @@ public partial class GameManager : MonoBehaviour {
 	{
 		double amountToDrop;
 		amountToDrop = enemyBaseGold;
-		float equipBonus = 1f;
+		float goldBonus = 1f;
 		
 
-		equipBonus = equipBonus + passiveGoldBonus;
-		equipBonus = equipBonus + (0.02f * Instance.aura4Level);
-		equipBonus = equipBonus + (0.05f * Instance.bpPillageLevel);
-		equipBonus = equipBonus + (0.25f * Instance.treeSupport4);
+		goldBonus = goldBonus + passiveGoldBonus;
+		goldBonus = goldBonus + (0.02f * Instance.aura4Level);
+		goldBonus = goldBonus + (0.05f * Instance.bpPillageLevel);
+		goldBonus = goldBonus + (0.25f * Instance.treeSupport4);
 		
 		// Equipment gold only counts for towers with a tier above 0.
 		if (tower1Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower1Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower1Equip.goldDrop;
 		}
 		if (tower2Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower2Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower2Equip.goldDrop;
 		}
 		if (tower3Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower3Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower3Equip.goldDrop;
 		}
 		if (tower4Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower4Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower4Equip.goldDrop;
 		}
 		if (tower5Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower5Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower5Equip.goldDrop;
 		}
 		if (tower6Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower6Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower6Equip.goldDrop;
 		}
 		if (tower7Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower7Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower7Equip.goldDrop;
 		}
 		if (tower8Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower8Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower8Equip.goldDrop;
 		}
 		if (tower9Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower9Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower9Equip.goldDrop;
 		}
 		if (tower10Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower10Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower10Equip.goldDrop;
 		}
 		if (tower11Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower11Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower11Equip.goldDrop;
 		}
 		if (tower12Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower12Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower12Equip.goldDrop;
 		}
 		if (tower13Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower13Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower13Equip.goldDrop;
 		}
 		if (tower14Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower14Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower14Equip.goldDrop;
 		}
 		if (tower15Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower15Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower15Equip.goldDrop;
 		}
 		if (tower16Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower16Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower16Equip.goldDrop;
 		}
 		if (tower17Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower17Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower17Equip.goldDrop;
 		}
 		if (tower18Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower18Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower18Equip.goldDrop;
 		}
 		if (tower19Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower19Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower19Equip.goldDrop;
 		}
 		if (tower20Tier > 0)
 		{
-			equipBonus = equipBonus + EquipmentManager.Instance.tower20Equip.goldDrop;
+			goldBonus = goldBonus + EquipmentManager.Instance.tower20Equip.goldDrop;
 		}
 		
 		
-		amountToDrop = amountToDrop * equipBonus * iapCoinsBoost;
+		amountToDrop = amountToDrop * goldBonus * iapCoinsBoost;
 		
 		amountToDrop = Math.Round(amountToDrop, 0);
 		return amountToDrop;

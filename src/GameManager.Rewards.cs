@@ -9,36 +9,36 @@ public partial class GameManager : MonoBehaviour
 	/// </summary>
 	public double getEnemyChestGold()
 	{
-		float hotAmt = 10;
-		float hotMulti = 1f;
-		hotMulti += (float)0.02 * Instance.aura5Level;
-		hotMulti += (float)0.05 * Instance.bpRagsToRichesLevel;
-		hotMulti += (float)0.25 * Instance.treeSupport5;
+		float chestGoldMult = 10;
+		float chestGoldBonus = 1f;
+		chestGoldBonus += 0.02f * Instance.aura5Level;
+		chestGoldBonus += 0.05f * Instance.bpRagsToRichesLevel;
+		chestGoldBonus += 0.25f * Instance.treeSupport5;
 
 		// Each tower adds its equipment's chestGold only while its tier is above zero, so towers
 		// that are not built contribute nothing.
-		if (tower1Tier > 0) { hotMulti += EquipmentManager.Instance.tower1Equip.chestGold; }
-		if (tower2Tier > 0) { hotMulti += EquipmentManager.Instance.tower2Equip.chestGold; }
-		if (tower3Tier > 0) { hotMulti += EquipmentManager.Instance.tower3Equip.chestGold; }
-		if (tower4Tier > 0) { hotMulti += EquipmentManager.Instance.tower4Equip.chestGold; }
-		if (tower5Tier > 0) { hotMulti += EquipmentManager.Instance.tower5Equip.chestGold; }
-		if (tower6Tier > 0) { hotMulti += EquipmentManager.Instance.tower6Equip.chestGold; }
-		if (tower7Tier > 0) { hotMulti += EquipmentManager.Instance.tower7Equip.chestGold; }
-		if (tower8Tier > 0) { hotMulti += EquipmentManager.Instance.tower8Equip.chestGold; }
-		if (tower9Tier > 0) { hotMulti += EquipmentManager.Instance.tower9Equip.chestGold; }
-		if (tower10Tier > 0) { hotMulti += EquipmentManager.Instance.tower10Equip.chestGold; }
-		if (tower11Tier > 0) { hotMulti += EquipmentManager.Instance.tower11Equip.chestGold; }
-		if (tower12Tier > 0) { hotMulti += EquipmentManager.Instance.tower12Equip.chestGold; }
-		if (tower13Tier > 0) { hotMulti += EquipmentManager.Instance.tower13Equip.chestGold; }
-		if (tower14Tier > 0) { hotMulti += EquipmentManager.Instance.tower14Equip.chestGold; }
-		if (tower15Tier > 0) { hotMulti += EquipmentManager.Instance.tower15Equip.chestGold; }
-		if (tower16Tier > 0) { hotMulti += EquipmentManager.Instance.tower16Equip.chestGold; }
-		if (tower17Tier > 0) { hotMulti += EquipmentManager.Instance.tower17Equip.chestGold; }
-		if (tower18Tier > 0) { hotMulti += EquipmentManager.Instance.tower18Equip.chestGold; }
-		if (tower19Tier > 0) { hotMulti += EquipmentManager.Instance.tower19Equip.chestGold; }
-		if (tower20Tier > 0) { hotMulti += EquipmentManager.Instance.tower20Equip.chestGold; }
+		if (tower1Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower1Equip.chestGold; }
+		if (tower2Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower2Equip.chestGold; }
+		if (tower3Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower3Equip.chestGold; }
+		if (tower4Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower4Equip.chestGold; }
+		if (tower5Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower5Equip.chestGold; }
+		if (tower6Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower6Equip.chestGold; }
+		if (tower7Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower7Equip.chestGold; }
+		if (tower8Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower8Equip.chestGold; }
+		if (tower9Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower9Equip.chestGold; }
+		if (tower10Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower10Equip.chestGold; }
+		if (tower11Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower11Equip.chestGold; }
+		if (tower12Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower12Equip.chestGold; }
+		if (tower13Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower13Equip.chestGold; }
+		if (tower14Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower14Equip.chestGold; }
+		if (tower15Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower15Equip.chestGold; }
+		if (tower16Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower16Equip.chestGold; }
+		if (tower17Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower17Equip.chestGold; }
+		if (tower18Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower18Equip.chestGold; }
+		if (tower19Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower19Equip.chestGold; }
+		if (tower20Tier > 0) { chestGoldBonus += EquipmentManager.Instance.tower20Equip.chestGold; }
 
-		hotAmt *= hotMulti;
+		chestGoldMult *= chestGoldBonus;
 
 		// Chest chance above 100 is turned into extra gold: each point over 100 adds 0.05 to this
 		// multiplier, e.g. a chance of 120 gives 1 + 0.2 * 5 = 2.
@@ -49,7 +49,7 @@ public partial class GameManager : MonoBehaviour
 			multiplier += extraChance * 5f;
 		}
 
-		double newAmount = getEnemyGoldDrop() * (hotAmt * multiplier);
+		double newAmount = getEnemyGoldDrop() * (chestGoldMult * multiplier);
 		newAmount = Math.Round(newAmount, 0);
 
 		return newAmount;
@@ -60,19 +60,19 @@ public partial class GameManager : MonoBehaviour
 	/// </summary>
 	public float getChestChance()
 	{
-		float hotAmt = 1;
-		hotAmt += (float)0.2 * Instance.aura6Level;
-		hotAmt += (float)0.5 * Instance.bpFavoredLevel;
-		return hotAmt;
+		float chestChance = 1;
+		chestChance += 0.2f * Instance.aura6Level;
+		chestChance += 0.5f * Instance.bpFavoredLevel;
+		return chestChance;
 	}
 
 	public int getGemsAmount(int baseGems)
 	{
 		float newAmount = baseGems;
 		float multiplier = 1;
-		multiplier += (float)0.01 * Instance.aura9Level;
-		multiplier += (float)0.05 * Instance.bpOpulenceLevel;
-		multiplier += (float)0.05 * Instance.treeSupport6;
+		multiplier += 0.01f * Instance.aura9Level;
+		multiplier += 0.05f * Instance.bpOpulenceLevel;
+		multiplier += 0.05f * Instance.treeSupport6;
 		// This chained assignment also leaves multiplier holding the product with iapGemsBoost;
 		// the product is what scales newAmount.
 		newAmount *= multiplier *= iapGemsBoost;
@@ -80,8 +80,7 @@ public partial class GameManager : MonoBehaviour
 		// The cap keeps the float below int.MaxValue so the cast below cannot overflow.
 		if (newAmount >= 2000000000) { newAmount = 2000000000; }
 		
-		int actualAmount = (int)newAmount;
-		return actualAmount;
+		return (int)newAmount;
 	}
 
 	/// <summary>
