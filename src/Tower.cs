@@ -52,10 +52,10 @@ public class Tower : MonoBehaviour
 	float getAttackInterval ()
 	{
 		float interval = TowerManager.Instance.getTowerSpeed (towerNum);
-		float multCtrl = 1f + (0.05f * GameManager.Instance.bpShamansSpiritLevel);
+		float spiritMult = 1f + (0.05f * GameManager.Instance.bpShamansSpiritLevel);
 		if ((towerNum == 6 && TowerManager.Instance.skill1Turret.isActive) || (towerNum == 16 && TowerManager.Instance.skill2Flamethrower.isActive) || (towerNum == 17 && TowerManager.Instance.skill2RocketTurret.isActive))
 		{
-			interval /= 1f + (1f * multCtrl);
+			interval /= 1f + (1f * spiritMult);
 		}
 		return interval;
 	}

@@ -34,7 +34,7 @@ public class TowerSlot : MonoBehaviour {
 			GameObject range = range_hoverObj.transform.FindChild("Range").gameObject;
 			// The range is doubled because the scale sets the diameter. It uses rowClicked, not
 			// this slot.
-			float lvlRange = (float)TowerManager.Instance.getTowerRange(TowerManager.Instance.rowClicked) * 2.0f;
+			float lvlRange = TowerManager.Instance.getTowerRange(TowerManager.Instance.rowClicked) * 2.0f;
 			range.transform.localScale = new Vector3(lvlRange, 0.0f, lvlRange);
 
 			range_hoverObj.SetActive(true);

@@ -12,14 +12,14 @@ public partial class TowerManager : MonoBehaviour {
     public double getTowerDmg(int towerNum) {
         // This stays 0 for an unknown towerNum, and a base of 0 makes the whole result 0.
         double dmg = 0;
-        // This counts duplicates and is scaled into dupeBonus after the switch.
-        int towerDmgBonus = 0;
+        // This is the kill bonus level, scaled into killBonus after the switch.
+        int killBonusLvl = 0;
         // Each multiplier starts at 1.0 so that a group with no bonuses leaves damage unchanged.
-        float dupeBonus = 1.0f;
+        float killBonus = 1.0f;
         float passiveDmg = 1.0f;
         float equipDmg = 1.0f;
         float auraBonus = 1.0f;
-        float bingoBonus = 1f;
+        float blueprintBonus = 1f;
         float treeBonus = 1f;
         float milestoneBonus = 1f;
         // This starts at 1 so that a tower with no mastery is unchanged. It stays 1 when towerNum
@@ -33,7 +33,7 @@ public partial class TowerManager : MonoBehaviour {
                 // is added to the same sum further down, so the two stack additively with each
                 // other.
                 passiveDmg += GameManager.Instance.passiveTower1Dmg;
-                towerDmgBonus = GameManager.Instance.tower1Bonus;
+                killBonusLvl = GameManager.Instance.tower1Bonus;
                 // The equipment's baseDmg is treated as a fraction added to 1. For example, 0.4
                 // gives a factor of 1.4.
                 equipDmg += EquipmentManager.Instance.tower1Equip.baseDmg;
@@ -50,7 +50,7 @@ public partial class TowerManager : MonoBehaviour {
             case 2:
                 dmg = GameManager.Instance.tower2BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower2Dmg;
-                towerDmgBonus = GameManager.Instance.tower2Bonus;
+                killBonusLvl = GameManager.Instance.tower2Bonus;
                 equipDmg += EquipmentManager.Instance.tower2Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower2MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower2MasterBonus;
@@ -60,7 +60,7 @@ public partial class TowerManager : MonoBehaviour {
             case 3:
                 dmg = GameManager.Instance.tower3BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower3Dmg;
-                towerDmgBonus = GameManager.Instance.tower3Bonus;
+                killBonusLvl = GameManager.Instance.tower3Bonus;
                 equipDmg += EquipmentManager.Instance.tower3Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower3MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower3MasterBonus;
@@ -70,7 +70,7 @@ public partial class TowerManager : MonoBehaviour {
             case 4:
                 dmg = GameManager.Instance.tower4BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower4Dmg;
-                towerDmgBonus = GameManager.Instance.tower4Bonus;
+                killBonusLvl = GameManager.Instance.tower4Bonus;
                 equipDmg += EquipmentManager.Instance.tower4Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower4MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower4MasterBonus;
@@ -80,7 +80,7 @@ public partial class TowerManager : MonoBehaviour {
             case 5:
                 dmg = GameManager.Instance.tower5BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower5Dmg;
-                towerDmgBonus = GameManager.Instance.tower5Bonus;
+                killBonusLvl = GameManager.Instance.tower5Bonus;
                 equipDmg += EquipmentManager.Instance.tower5Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower5MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower5MasterBonus;
@@ -90,7 +90,7 @@ public partial class TowerManager : MonoBehaviour {
             case 6:
                 dmg = GameManager.Instance.tower6BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower6Dmg;
-                towerDmgBonus = GameManager.Instance.tower6Bonus;
+                killBonusLvl = GameManager.Instance.tower6Bonus;
                 equipDmg += EquipmentManager.Instance.tower6Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower6MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower6MasterBonus;
@@ -100,7 +100,7 @@ public partial class TowerManager : MonoBehaviour {
             case 7:
                 dmg = GameManager.Instance.tower7BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower7Dmg;
-                towerDmgBonus = GameManager.Instance.tower7Bonus;
+                killBonusLvl = GameManager.Instance.tower7Bonus;
                 equipDmg += EquipmentManager.Instance.tower7Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower7MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower7MasterBonus;
@@ -113,7 +113,7 @@ public partial class TowerManager : MonoBehaviour {
             case 8:
                 dmg = GameManager.Instance.tower8BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower8Dmg;
-                towerDmgBonus = GameManager.Instance.tower8Bonus;
+                killBonusLvl = GameManager.Instance.tower8Bonus;
                 equipDmg += EquipmentManager.Instance.tower8Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower8MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower8MasterBonus;
@@ -123,7 +123,7 @@ public partial class TowerManager : MonoBehaviour {
             case 9:
                 dmg = GameManager.Instance.tower9BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower9Dmg;
-                towerDmgBonus = GameManager.Instance.tower9Bonus;
+                killBonusLvl = GameManager.Instance.tower9Bonus;
                 equipDmg += EquipmentManager.Instance.tower9Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower9MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower9MasterBonus;
@@ -138,7 +138,7 @@ public partial class TowerManager : MonoBehaviour {
             case 10:
                 dmg = GameManager.Instance.tower10BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower10Dmg;
-                towerDmgBonus = GameManager.Instance.tower10Bonus;
+                killBonusLvl = GameManager.Instance.tower10Bonus;
                 equipDmg += EquipmentManager.Instance.tower10Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower10MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower10MasterBonus;
@@ -150,7 +150,7 @@ public partial class TowerManager : MonoBehaviour {
             case 11:
                 dmg = GameManager.Instance.tower11BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower11Dmg;
-                towerDmgBonus = GameManager.Instance.tower11Bonus;
+                killBonusLvl = GameManager.Instance.tower11Bonus;
                 equipDmg += EquipmentManager.Instance.tower11Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower11MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower11MasterBonus;
@@ -162,7 +162,7 @@ public partial class TowerManager : MonoBehaviour {
             case 12:
                 dmg = GameManager.Instance.tower12BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower12Dmg;
-                towerDmgBonus = GameManager.Instance.tower12Bonus;
+                killBonusLvl = GameManager.Instance.tower12Bonus;
                 equipDmg += EquipmentManager.Instance.tower12Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower12MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower12MasterBonus;
@@ -175,7 +175,7 @@ public partial class TowerManager : MonoBehaviour {
             case 13:
                 dmg = GameManager.Instance.tower13BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower13Dmg;
-                towerDmgBonus = GameManager.Instance.tower13Bonus;
+                killBonusLvl = GameManager.Instance.tower13Bonus;
                 equipDmg += EquipmentManager.Instance.tower13Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower13MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower13MasterBonus;
@@ -189,7 +189,7 @@ public partial class TowerManager : MonoBehaviour {
             case 14:
                 dmg = GameManager.Instance.tower14BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower14Dmg;
-                towerDmgBonus = GameManager.Instance.tower14Bonus;
+                killBonusLvl = GameManager.Instance.tower14Bonus;
                 equipDmg += EquipmentManager.Instance.tower14Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower14MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower14MasterBonus;
@@ -203,7 +203,7 @@ public partial class TowerManager : MonoBehaviour {
             case 15:
                 dmg = GameManager.Instance.tower15BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower15Dmg;
-                towerDmgBonus = GameManager.Instance.tower15Bonus;
+                killBonusLvl = GameManager.Instance.tower15Bonus;
                 equipDmg += EquipmentManager.Instance.tower15Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower15MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower15MasterBonus;
@@ -218,7 +218,7 @@ public partial class TowerManager : MonoBehaviour {
             case 16:
                 dmg = GameManager.Instance.tower16BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower16Dmg;
-                towerDmgBonus = GameManager.Instance.tower16Bonus;
+                killBonusLvl = GameManager.Instance.tower16Bonus;
                 equipDmg += EquipmentManager.Instance.tower16Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower16MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower16MasterBonus;
@@ -232,7 +232,7 @@ public partial class TowerManager : MonoBehaviour {
             case 17:
                 dmg = GameManager.Instance.tower17BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower17Dmg;
-                towerDmgBonus = GameManager.Instance.tower17Bonus;
+                killBonusLvl = GameManager.Instance.tower17Bonus;
                 equipDmg += EquipmentManager.Instance.tower17Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower17MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower17MasterBonus;
@@ -248,7 +248,7 @@ public partial class TowerManager : MonoBehaviour {
             case 18:
                 dmg = GameManager.Instance.tower18BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower18Dmg;
-                towerDmgBonus = GameManager.Instance.tower18Bonus;
+                killBonusLvl = GameManager.Instance.tower18Bonus;
                 equipDmg += EquipmentManager.Instance.tower18Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower18MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower18MasterBonus;
@@ -265,7 +265,7 @@ public partial class TowerManager : MonoBehaviour {
             case 19:
                 dmg = GameManager.Instance.tower19BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower19Dmg;
-                towerDmgBonus = GameManager.Instance.tower19Bonus;
+                killBonusLvl = GameManager.Instance.tower19Bonus;
                 equipDmg += EquipmentManager.Instance.tower19Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower19MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower19MasterBonus;
@@ -282,7 +282,7 @@ public partial class TowerManager : MonoBehaviour {
             case 20:
                 dmg = GameManager.Instance.tower20BaseDmg;
                 passiveDmg += GameManager.Instance.passiveTower20Dmg;
-                towerDmgBonus = GameManager.Instance.tower20Bonus;
+                killBonusLvl = GameManager.Instance.tower20Bonus;
                 equipDmg += EquipmentManager.Instance.tower20Equip.baseDmg; 
                 milestoneBonus = GameManager.Instance.passiveTower20MilestoneBonus;
                 masterBonus = GameManager.Instance.passiveTower20MasterBonus;
@@ -300,8 +300,8 @@ public partial class TowerManager : MonoBehaviour {
         }
 
 
-        // Each duplicate adds 3%. For example, 10 duplicates give a factor of 1.3.
-        dupeBonus += (0.03f * towerDmgBonus);
+        // Each kill bonus level adds 3%. For example, level 10 gives a factor of 1.3.
+        killBonus += (0.03f * killBonusLvl);
 
 
 
@@ -323,31 +323,31 @@ public partial class TowerManager : MonoBehaviour {
         // and an all-tower passive of 0.5 give a factor of 2.0, not 2.25.
         passiveDmg += GameManager.Instance.passiveAllTowerDmg;
 
-        //battle pass bonuses
-        bingoBonus += (0.25f * GameManager.Instance.bpHeavyAssaultLevel);
+        //blueprint bonuses
+        blueprintBonus += (0.25f * GameManager.Instance.bpHeavyAssaultLevel);
         // bpHeavyAssaultLevel was already added at 0.25 on the line above. Together the two lines
         // give 0.30 per level.
-        bingoBonus += (0.05f * GameManager.Instance.bpHeavyAssaultLevel);
-        bingoBonus += (0.05f * GameManager.Instance.bpAssassinBladeLevel);
-        bingoBonus += (0.07f * GameManager.Instance.bpEvilEyesLevel);
-        bingoBonus += (0.07f * GameManager.Instance.bpLockedOnLevel);
-        bingoBonus += (0.07f * GameManager.Instance.bpMysticStaffLevel);
-        bingoBonus += (0.07f * GameManager.Instance.bpShamansSpiritLevel);
-        bingoBonus += (0.07f * GameManager.Instance.bpEnchantmentsLevel);
-        bingoBonus += (0.05f * GameManager.Instance.bpMagicStoneLevel);
-        bingoBonus += (0.1f * GameManager.Instance.bpInvigorateLevel);
-        bingoBonus += (0.1f * GameManager.Instance.bpRetentionLevel);
-        bingoBonus += (0.05f * GameManager.Instance.bpPillageLevel);
-        bingoBonus += (0.05f * GameManager.Instance.bpRagsToRichesLevel);
-        bingoBonus += (0.07f * GameManager.Instance.bpFavoredLevel);
-        bingoBonus += (0.05f * GameManager.Instance.bpFortuitousLevel);
-        bingoBonus += (0.07f * GameManager.Instance.bpOpulenceLevel);
-        bingoBonus += (0.07f * GameManager.Instance.bpNegotiatorLevel);
-        bingoBonus += (0.07f * GameManager.Instance.bpDeceptionLevel);
-        bingoBonus += (0.1f * GameManager.Instance.bpFearTacticsLevel);
-        bingoBonus += (0.05f * GameManager.Instance.bpTreasureHunterLevel);
-        bingoBonus += (0.05f * GameManager.Instance.bpBusinessmanLevel);
-        bingoBonus += (0.07f * GameManager.Instance.bpPreservationLevel);
+        blueprintBonus += (0.05f * GameManager.Instance.bpHeavyAssaultLevel);
+        blueprintBonus += (0.05f * GameManager.Instance.bpAssassinBladeLevel);
+        blueprintBonus += (0.07f * GameManager.Instance.bpEvilEyesLevel);
+        blueprintBonus += (0.07f * GameManager.Instance.bpLockedOnLevel);
+        blueprintBonus += (0.07f * GameManager.Instance.bpMysticStaffLevel);
+        blueprintBonus += (0.07f * GameManager.Instance.bpShamansSpiritLevel);
+        blueprintBonus += (0.07f * GameManager.Instance.bpEnchantmentsLevel);
+        blueprintBonus += (0.05f * GameManager.Instance.bpMagicStoneLevel);
+        blueprintBonus += (0.1f * GameManager.Instance.bpInvigorateLevel);
+        blueprintBonus += (0.1f * GameManager.Instance.bpRetentionLevel);
+        blueprintBonus += (0.05f * GameManager.Instance.bpPillageLevel);
+        blueprintBonus += (0.05f * GameManager.Instance.bpRagsToRichesLevel);
+        blueprintBonus += (0.07f * GameManager.Instance.bpFavoredLevel);
+        blueprintBonus += (0.05f * GameManager.Instance.bpFortuitousLevel);
+        blueprintBonus += (0.07f * GameManager.Instance.bpOpulenceLevel);
+        blueprintBonus += (0.07f * GameManager.Instance.bpNegotiatorLevel);
+        blueprintBonus += (0.07f * GameManager.Instance.bpDeceptionLevel);
+        blueprintBonus += (0.1f * GameManager.Instance.bpFearTacticsLevel);
+        blueprintBonus += (0.05f * GameManager.Instance.bpTreasureHunterLevel);
+        blueprintBonus += (0.05f * GameManager.Instance.bpBusinessmanLevel);
+        blueprintBonus += (0.07f * GameManager.Instance.bpPreservationLevel);
 
         //support
         treeBonus += 0.5f * GameManager.Instance.treeSupport1;
@@ -385,11 +385,11 @@ public partial class TowerManager : MonoBehaviour {
 
 
 
-        // All groups multiply, so they compound. For example, dupe 1.3, passive 1.5 and tree 2.0
-        // give 3.9 times base, not 1 + 0.3 + 0.5 + 1.0. The float product is widened to double
-        // only when it is multiplied by dmg. A masterBonus of 0, a milestoneBonus of 0 or an
+        // All groups multiply, so they compound. For example, kill bonus 1.3, passive 1.5 and
+        // tree 2.0 give 3.9 times base, not 1 + 0.3 + 0.5 + 1.0. The float product is widened to
+        // double only when it is multiplied by dmg. A masterBonus of 0, a milestoneBonus of 0 or an
         // iapDmgBoost of 0 makes the damage 0.
-        dmg = dmg * (dupeBonus * passiveDmg * equipDmg * auraBonus * bingoBonus * treeBonus * milestoneBonus) * masterBonus * GameManager.Instance.iapDmgBoost;
+        dmg = dmg * (killBonus * passiveDmg * equipDmg * auraBonus * blueprintBonus * treeBonus * milestoneBonus) * masterBonus * GameManager.Instance.iapDmgBoost;
         // Math.Round with no mode rounds halves to the nearest even number. For example, 2.5
         // becomes 2 and 3.5 becomes 4.
         dmg = Math.Round(dmg,0);

@@ -722,7 +722,7 @@ public partial class TowerManager : MonoBehaviour {
 	/// reached, because Random.Range excludes its upper bound.
 	/// </summary>
 	public string getRandomPassiveSkill(){
-		string tempPassiveSkillList = string.Empty;
+		string passiveSkill = string.Empty;
 
 		// The int overload of Random.Range returns 0 to 7. The upper bound must stay equal to the
 		// number of cases, or some names become unreachable or the empty string gets returned.
@@ -731,35 +731,35 @@ public partial class TowerManager : MonoBehaviour {
 		switch (randNum) {
 
 		case 0:
-			tempPassiveSkillList = "Blessed";
+			passiveSkill = "Blessed";
 			break;
 
 		case 1:
-			tempPassiveSkillList = "Striker";
+			passiveSkill = "Striker";
 			break;
 
 		case 2:
-			tempPassiveSkillList = "Loner";
+			passiveSkill = "Loner";
 			break;
 
 		case 3:
-			tempPassiveSkillList = "Supporter";
+			passiveSkill = "Supporter";
 			break;	
 
 		case 4:
-			tempPassiveSkillList = "Longshot";
+			passiveSkill = "Longshot";
 			break;
 
 		case 5:
-			tempPassiveSkillList = "Alchemist";
+			passiveSkill = "Alchemist";
 			break;
 
 		case 6:
-			tempPassiveSkillList = "Shaman";
+			passiveSkill = "Shaman";
 			break;	
 
 		case 7:
-			tempPassiveSkillList = "Mentor";
+			passiveSkill = "Mentor";
 			break;
 
 		default:
@@ -767,7 +767,7 @@ public partial class TowerManager : MonoBehaviour {
 
 		}
 		
-		return tempPassiveSkillList;
+		return passiveSkill;
 	}
 
     /// <summary>

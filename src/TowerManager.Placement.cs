@@ -76,9 +76,9 @@ public partial class TowerManager : MonoBehaviour {
 		// Buttons tagged ButtonLock have their Button component disabled here so other UI cannot
 		// be clicked while a slot is being chosen. This lookup only finds active objects, so the
 		// tagged buttons must be active when this runs.
-		GameObject[] objectsToRemove;
-		objectsToRemove = GameObject.FindGameObjectsWithTag ("ButtonLock");
-		foreach (GameObject g in objectsToRemove) {
+		GameObject[] lockedButtons;
+		lockedButtons = GameObject.FindGameObjectsWithTag ("ButtonLock");
+		foreach (GameObject g in lockedButtons) {
 			g.GetComponent<UnityEngine.UI.Button>().enabled = false;
 		}
 	} //end showTowerSlots
@@ -91,14 +91,14 @@ public partial class TowerManager : MonoBehaviour {
 	public void slotClicked(GameObject slot) {
 
 		GameObject towerGo = null;
-		int towerInt = 0;
+		int towerNum = 0;
 
 		if (isMovingTower == false) {
 			towerGo = towers [rowClicked];
-			towerInt = rowClicked;
+			towerNum = rowClicked;
 		} else {
 			towerGo = savedMovingTower;
-			towerInt = savedMovingTowerNum;
+			towerNum = savedMovingTowerNum;
 		}
 
 		// These per-name vertical offsets sink certain models so they sit on the slot. The same
@@ -120,8 +120,8 @@ public partial class TowerManager : MonoBehaviour {
 		// The range is a radius, so it is doubled to get the diameter the Range object's scale
 		// needs. For example, a range of 3 gives an X and Z scale of 6. Y is set to 0, which
 		// flattens the indicator.
-		float rangePull = getTowerRange (towerInt) * 2;
-		rangeGo.transform.localScale = new Vector3 (rangePull, 0f, rangePull);
+		float scaleAmt = getTowerRange (towerNum) * 2;
+		rangeGo.transform.localScale = new Vector3 (scaleAmt, 0f, scaleAmt);
 
 		savedTowerClicked = towerGo;
 		savedTowerSlotClicked = slot;
@@ -171,7 +171,7 @@ public partial class TowerManager : MonoBehaviour {
 
 		// Effects play at towers[tempRow], which slotClicked has already moved to the chosen slot,
 		// so the particles appear at the new spot rather than the old one.
-		GameObject tempBuildParticles = Instantiate (buildParticles) as GameObject;
+		GameObject tempBuildParticles = Instantiate (buildParticles);
 		ParticleSystem tempPs = tempBuildParticles.GetComponent<ParticleSystem> ();
 		tempPs.transform.position = towers [tempRow].transform.position;
 		tempPs.Play ();
@@ -473,15 +473,15 @@ public partial class TowerManager : MonoBehaviour {
 			// savedMovingSlotNum is 1-based while towerSlots is 0-based, hence the -1. For
 			// example, slot number 3 is towerSlots[2]. This line needs savedMovingSlotNum of at
 			// least 1 whenever isMovingTower is true.
-			GameObject tower = towerSlots [savedMovingSlotNum-1];
+			GameObject originalSlot = towerSlots [savedMovingSlotNum-1];
 			if(savedMovingTower.name == "Snowblower") {
-				savedMovingTower.transform.position = tower.transform.position - new Vector3 (0f, 0.15f, 0f);
+				savedMovingTower.transform.position = originalSlot.transform.position - new Vector3 (0f, 0.15f, 0f);
 			} else if(savedMovingTower.name == "Flamethrower") {
-				savedMovingTower.transform.position = tower.transform.position - new Vector3 (0f, 0.15f, 0f);
+				savedMovingTower.transform.position = originalSlot.transform.position - new Vector3 (0f, 0.15f, 0f);
 			} else if(savedMovingTower.name == "Rocket Turret") {
-				savedMovingTower.transform.position = tower.transform.position - new Vector3 (0f, 0.75f, 0f);
+				savedMovingTower.transform.position = originalSlot.transform.position - new Vector3 (0f, 0.75f, 0f);
 			} else {
-				savedMovingTower.transform.position = tower.transform.position;
+				savedMovingTower.transform.position = originalSlot.transform.position;
 			}
 		}
 		savedMovingTowerNum = 0;

@@ -10,7 +10,7 @@ public partial class TowerManager : MonoBehaviour
 	/// </summary>
 	public string getTowerSkill2(int towerNum)
 	{
-		string newVar = string.Empty;
+		string towerSkill2 = string.Empty;
 
 		switch (towerNum)
 		{
@@ -18,69 +18,69 @@ public partial class TowerManager : MonoBehaviour
 				// The cost shown under the name is already reduced by the retention upgrade,
 				// because it comes from getSkillManaCost2. Each name here must match the same case
 				// in getTowerSkillName2, since the two lists are kept separately.
-				newVar = "Copper Blessing" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Copper Blessing" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 2:
-				newVar = "Frost Rally" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Frost Rally" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 3:
-				newVar = "Seeing Stars" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Seeing Stars" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 4:
-				newVar = "Bone Cruncher" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Bone Cruncher" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 5:
-				newVar = "Poisoned Web" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Poisoned Web" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 6:
-				newVar = "Aftershock" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Aftershock" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 7:
-				newVar = "True Sight" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "True Sight" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 8:
-				newVar = "Killer's Dance" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Killer's Dance" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 9:
-				newVar = "Heavy Lifting" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Heavy Lifting" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 10:
-				newVar = "Splash Rally" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Splash Rally" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 11:
-				newVar = "Doomed Rite" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Doomed Rite" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 12:
-				newVar = "Divine Sight" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Divine Sight" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 13:
-				newVar = "Death Awaits" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Death Awaits" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 14:
-				newVar = "Speed Rally" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Speed Rally" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 15:
-				newVar = "Precise Blasts" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Precise Blasts" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 16:
-				newVar = "Full Ignition" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Full Ignition" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 17:
-				newVar = "Corrupt Fire" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Corrupt Fire" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 18:
-				newVar = "Acid Rain" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Acid Rain" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 19:
-				newVar = "Ice Shackles" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Ice Shackles" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			case 20:
-				newVar = "Unholy Void" + "\n" + getSkillManaCost2(towerNum) + " Mana";
+				towerSkill2 = "Unholy Void" + "\n" + getSkillManaCost2(towerNum) + " Mana";
 				break;
 			default:
 				break;
 		}
-		return newVar;
+		return towerSkill2;
 	}
 
 	/// <summary>
@@ -89,74 +89,74 @@ public partial class TowerManager : MonoBehaviour
 	/// </summary>
 	public string getTowerSkillName1(int towerNum)
 	{
-		string newVar = string.Empty;
+		string skillName1 = string.Empty;
 
 		switch (towerNum)
 		{
 			case 1:
-				newVar = "Bezerker";
+				skillName1 = "Bezerker";
 				break;
 			case 2:
-				newVar = "Yielding Frost";
+				skillName1 = "Yielding Frost";
 				break;
 			case 3:
-				newVar = "Savage Press";
+				skillName1 = "Savage Press";
 				break;
 			case 4:
-				newVar = "Titanic Smash";
+				skillName1 = "Titanic Smash";
 				break;
 			case 5:
-				newVar = "Inflicted Shot";
+				skillName1 = "Inflicted Shot";
 				break;
 			case 6:
-				newVar = "Superheated";
+				skillName1 = "Superheated";
 				break;
 			case 7:
-				newVar = "Bullet Frenzy";
+				skillName1 = "Bullet Frenzy";
 				break;
 			case 8:
-				newVar = "Sacred Aim";
+				skillName1 = "Sacred Aim";
 				break;
 			case 9:
-				newVar = "Hammer Throw";
+				skillName1 = "Hammer Throw";
 				break;
 			case 10:
-				newVar = "Grip of Terror";
+				skillName1 = "Grip of Terror";
 				break;
 			case 11:
-				newVar = "Goblin's Lust";
+				skillName1 = "Goblin's Lust";
 				break;
 			case 12:
-				newVar = "Godly Aim";
+				skillName1 = "Godly Aim";
 				break;
 			case 13:
-				newVar = "Poison Rally";
+				skillName1 = "Poison Rally";
 				break;
 			case 14:
-				newVar = "Hero's Might";
+				skillName1 = "Hero's Might";
 				break;
 			case 15:
-				newVar = "Rain of Fire";
+				skillName1 = "Rain of Fire";
 				break;
 			case 16:
-				newVar = "Multi Rally";
+				skillName1 = "Multi Rally";
 				break;
 			case 17:
-				newVar = "Toxic Fumes";
+				skillName1 = "Toxic Fumes";
 				break;
 			case 18:
-				newVar = "Golden Touch";
+				skillName1 = "Golden Touch";
 				break;
 			case 19:
-				newVar = "Fatal Slam";
+				skillName1 = "Fatal Slam";
 				break;
 			case 20:
-				newVar = "Hell's Weapons";
+				skillName1 = "Hell's Weapons";
 				break;
 			default:
 				break;
 		}
-		return newVar;
+		return skillName1;
 	}
 
 	/// <summary>
@@ -165,74 +165,74 @@ public partial class TowerManager : MonoBehaviour
 	/// </summary>
 	public string getTowerSkillName2(int towerNum)
 	{
-		string newVar = string.Empty;
+		string skillName2 = string.Empty;
 
 		switch (towerNum)
 		{
 			case 1:
-				newVar = "Copper Blessing";
+				skillName2 = "Copper Blessing";
 				break;
 			case 2:
-				newVar = "Frost Rally";
+				skillName2 = "Frost Rally";
 				break;
 			case 3:
-				newVar = "Seeing Stars";
+				skillName2 = "Seeing Stars";
 				break;
 			case 4:
-				newVar = "Bone Cruncher";
+				skillName2 = "Bone Cruncher";
 				break;
 			case 5:
-				newVar = "Poisoned Web";
+				skillName2 = "Poisoned Web";
 				break;
 			case 6:
-				newVar = "Aftershock";
+				skillName2 = "Aftershock";
 				break;
 			case 7:
-				newVar = "True Sight";
+				skillName2 = "True Sight";
 				break;
 			case 8:
-				newVar = "Killer's Dance";
+				skillName2 = "Killer's Dance";
 				break;
 			case 9:
-				newVar = "Heavy Lifting";
+				skillName2 = "Heavy Lifting";
 				break;
 			case 10:
-				newVar = "Splash Rally";
+				skillName2 = "Splash Rally";
 				break;
 			case 11:
-				newVar = "Doomed Rite";
+				skillName2 = "Doomed Rite";
 				break;
 			case 12:
-				newVar = "Divine Sight";
+				skillName2 = "Divine Sight";
 				break;
 			case 13:
-				newVar = "Death Awaits";
+				skillName2 = "Death Awaits";
 				break;
 			case 14:
-				newVar = "Speed Rally";
+				skillName2 = "Speed Rally";
 				break;
 			case 15:
-				newVar = "Precise Blasts";
+				skillName2 = "Precise Blasts";
 				break;
 			case 16:
-				newVar = "Full Ignition";
+				skillName2 = "Full Ignition";
 				break;
 			case 17:
-				newVar = "Corrupt Fire";
+				skillName2 = "Corrupt Fire";
 				break;
 			case 18:
-				newVar = "Acid Rain";
+				skillName2 = "Acid Rain";
 				break;
 			case 19:
-				newVar = "Ice Shackles";
+				skillName2 = "Ice Shackles";
 				break;
 			case 20:
-				newVar = "Unholy Void";
+				skillName2 = "Unholy Void";
 				break;
 			default:
 				break;
 		}
-		return newVar;
+		return skillName2;
 	}
 
 	/// <summary>
@@ -241,69 +241,69 @@ public partial class TowerManager : MonoBehaviour
 	/// </summary>
 	public int getSkillManaCost1(int towerNum)
 	{
-		int newVar = 0;
+		int manaCost1 = 0;
 
 		switch (towerNum)
 		{
 			case 1:
-				newVar = 35;
+				manaCost1 = 35;
 				break;
 			case 2:
-				newVar = 15;
+				manaCost1 = 15;
 				break;
 			case 3:
-				newVar = 30;
+				manaCost1 = 30;
 				break;
 			case 4:
-				newVar = 15;
+				manaCost1 = 15;
 				break;
 			case 5:
-				newVar = 20;
+				manaCost1 = 20;
 				break;
 			case 6:
-				newVar = 20;
+				manaCost1 = 20;
 				break;
 			case 7:
-				newVar = 15;
+				manaCost1 = 15;
 				break;
 			case 8:
-				newVar = 35;
+				manaCost1 = 35;
 				break;
 			case 9:
-				newVar = 15;
+				manaCost1 = 15;
 				break;
 			case 10:
-				newVar = 40;
+				manaCost1 = 40;
 				break;
 			case 11:
-				newVar = 45;
+				manaCost1 = 45;
 				break;
 			case 12:
-				newVar = 60;
+				manaCost1 = 60;
 				break;
 			case 13:
-				newVar = 30;
+				manaCost1 = 30;
 				break;
 			case 14:
-				newVar = 75;
+				manaCost1 = 75;
 				break;
 			case 15:
-				newVar = 25;
+				manaCost1 = 25;
 				break;
 			case 16:
-				newVar = 30;
+				manaCost1 = 30;
 				break;
 			case 17:
-				newVar = 55;
+				manaCost1 = 55;
 				break;
 			case 18:
-				newVar = 60;
+				manaCost1 = 60;
 				break;
 			case 19:
-				newVar = 35;
+				manaCost1 = 35;
 				break;
 			case 20:
-				newVar = 75;
+				manaCost1 = 75;
 				break;
 			default:
 				break;
@@ -312,75 +312,75 @@ public partial class TowerManager : MonoBehaviour
 		// table lookup. For example, tower 2's cost of 15 with retention level 3 gives 12. There
 		// is no lower bound, so a level at or above the table cost yields zero or a negative
 		// number. An unknown tower starts from 0 and comes out negative.
-		newVar -= GameManager.Instance.bpRetentionLevel;
-		return newVar;
+		manaCost1 -= GameManager.Instance.bpRetentionLevel;
+		return manaCost1;
 	}
 
 	public int getSkillManaCost2(int towerNum)
 	{
-		int newVar = 0;
+		int manaCost2 = 0;
 
 		switch (towerNum)
 		{
 			case 1:
-				newVar = 25;
+				manaCost2 = 25;
 				break;
 			case 2:
-				newVar = 30;
+				manaCost2 = 30;
 				break;
 			case 3:
-				newVar = 25;
+				manaCost2 = 25;
 				break;
 			case 4:
-				newVar = 25;
+				manaCost2 = 25;
 				break;
 			case 5:
-				newVar = 25;
+				manaCost2 = 25;
 				break;
 			case 6:
-				newVar = 30;
+				manaCost2 = 30;
 				break;
 			case 7:
-				newVar = 20;
+				manaCost2 = 20;
 				break;
 			case 8:
-				newVar = 35;
+				manaCost2 = 35;
 				break;
 			case 9:
-				newVar = 15;
+				manaCost2 = 15;
 				break;
 			case 10:
-				newVar = 25;
+				manaCost2 = 25;
 				break;
 			case 11:
-				newVar = 25;
+				manaCost2 = 25;
 				break;
 			case 12:
-				newVar = 40;
+				manaCost2 = 40;
 				break;
 			case 13:
-				newVar = 30;
+				manaCost2 = 30;
 				break;
 			case 14:
-				newVar = 30;
+				manaCost2 = 30;
 				break;
 			case 15:
-				newVar = 35;
+				manaCost2 = 35;
 				break;
 			case 16:
-				newVar = 50;
+				manaCost2 = 50;
 				break;
 			case 17:
-				newVar = 50;
+				manaCost2 = 50;
 				break;
 			case 18:
-				newVar = 50;
+				manaCost2 = 50;
 				break;
 			case 19:
-				newVar = 50;
+				manaCost2 = 50;
 				break;
 			case 20:
-				newVar = 150;
+				manaCost2 = 150;
 				break;
 			default:
 				break;
@@ -388,8 +388,8 @@ public partial class TowerManager : MonoBehaviour
 		// This is the same retention discount as for the first skill. For example, tower 20's cost
 		// of 150 with level 5 gives 145. getTowerSkill2 shows this reduced value, so the label and
 		// the charged cost stay in step only while both read this method.
-		newVar -= GameManager.Instance.bpRetentionLevel;
-		return newVar;
+		manaCost2 -= GameManager.Instance.bpRetentionLevel;
+		return manaCost2;
 	}
 
 	/// <summary>
@@ -398,106 +398,106 @@ public partial class TowerManager : MonoBehaviour
 	/// </summary>
 	public string getTowerSkillDesc1(int towerNum)
 	{
-		string newVar = string.Empty;
-		float newVar2 = 0;
-		float newVar3 = 0;
+		string skillDesc1 = string.Empty;
+		float scaledAmt = 0;
+		float scaledAmt2 = 0;
 		// This multiplier comes from the Shaman's Spirit upgrade: 5% per level, added on top of 1.
 		// For example, level 4 gives 1.2, so a 50% bonus displays as 60%. Only the cases that
 		// multiply by it change with the upgrade. Fixed figures in the other cases, such as 75%
 		// slow or 2s stun, never scale.
-		float newVar4 = 1 + GameManager.Instance.bpShamansSpiritLevel * 0.05f;
+		float spiritMult = 1 + GameManager.Instance.bpShamansSpiritLevel * 0.05f;
 
 		switch (towerNum)
 		{
 			case 1:
-				newVar2 = 50f * newVar4;
+				scaledAmt = 50f * spiritMult;
 				// F0 rounds the scaled percentage to a whole number for display. For example, 50 *
 				// 1.05 = 52.5 shows as 52 or 53 depending on the string formatting's rounding, not
 				// the exact value.
-				newVar = "Increase all towers' damage by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
+				skillDesc1 = "Increase all towers' damage by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 2:
-				newVar = "This tower's frost effect slows enemy movement speed by 75%." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
+				skillDesc1 = "This tower's frost effect slows enemy movement speed by 75%." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 3:
-				newVar2 = 100f * newVar4;
-				newVar = "Increase this tower's damage by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 100f * spiritMult;
+				skillDesc1 = "Increase this tower's damage by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 4:
-				newVar2 = 200f * newVar4;
-				newVar3 = 100f * newVar4;
+				scaledAmt = 200f * spiritMult;
+				scaledAmt2 = 100f * spiritMult;
 				// Both figures scale by the same multiplier. At level 2 the multiplier is 1.1,
 				// giving +220% damage and +110% splash range. This skill has no duration and lasts
 				// one attack.
-				newVar = "Increase this tower's damage by +" + newVar2.ToString("F0") + "% and splash range by +" + newVar3.ToString("F0") + "%" + "." + "\n" + "Remains active for one attack" + ".";
+				skillDesc1 = "Increase this tower's damage by +" + scaledAmt.ToString("F0") + "% and splash range by +" + scaledAmt2.ToString("F0") + "%" + "." + "\n" + "Remains active for one attack" + ".";
 				break;
 			case 5:
-				newVar = "This tower's poison effect does full damage per hit." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
+				skillDesc1 = "This tower's poison effect does full damage per hit." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 6:
-				newVar2 = 100f * newVar4;
-				newVar = "Increase this tower's attack speed by " + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 100f * spiritMult;
+				skillDesc1 = "Increase this tower's attack speed by " + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 7:
-				newVar2 = 100f * newVar4;
-				newVar = "Increase this tower's damage by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 100f * spiritMult;
+				skillDesc1 = "Increase this tower's damage by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 8:
-				newVar2 = 10f * newVar4;
+				scaledAmt = 10f * spiritMult;
 				// This case uses F1 because the base is small. For example, 10 * 1.05 = 10.5 would
 				// lose its half under F0.
-				newVar = "Increase all towers' critical hit chance by +" + newVar2.ToString("F1") + "%" + "." + "\n" + "Remains active " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
+				skillDesc1 = "Increase all towers' critical hit chance by +" + scaledAmt.ToString("F1") + "%" + "." + "\n" + "Remains active " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 9:
-				newVar = "This tower's attacks will stun the enemy for 2s." + "\n" + "Remains active for one attack" + ".";
+				skillDesc1 = "This tower's attacks will stun the enemy for 2s." + "\n" + "Remains active for one attack" + ".";
 				break;
 			case 10:
-				newVar = "This tower's attacks will stun the enemy for 0.4s." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
+				skillDesc1 = "This tower's attacks will stun the enemy for 0.4s." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 11:
-				newVar2 = 75f * newVar4;
-				newVar = "Increase all gold dropped by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 75f * spiritMult;
+				skillDesc1 = "Increase all gold dropped by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 12:
-				newVar2 = 100f * newVar4;
-				newVar = "Increase all towers' damage by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 100f * spiritMult;
+				skillDesc1 = "Increase all towers' damage by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 13:
-				newVar2 = 50f * newVar4;
-				newVar = "Increase all poison type towers' damage by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 50f * spiritMult;
+				skillDesc1 = "Increase all poison type towers' damage by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 14:
-				newVar2 = 50f * newVar4;
-				newVar = "Increase all towers' damage to bosses by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 50f * spiritMult;
+				skillDesc1 = "Increase all towers' damage to bosses by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 15:
-				newVar2 = 100f * newVar4;
-				newVar = "This tower's attacks deal " + newVar2.ToString("F0") + "% splash " + "damage." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 100f * spiritMult;
+				skillDesc1 = "This tower's attacks deal " + scaledAmt.ToString("F0") + "% splash " + "damage." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 16:
-				newVar2 = 50f * newVar4;
-				newVar = "Increase " + "all multi type towers' damage by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 50f * spiritMult;
+				skillDesc1 = "Increase " + "all multi type towers' damage by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 17:
 				// Single-use skills do not query a duration, so getSkill1TimeActive is never
 				// called for towers 17 and 19.
-				newVar = "Instantly deplete 10% of all enemies' health." + "\n" + "Remains active for single use.";
+				skillDesc1 = "Instantly deplete 10% of all enemies' health." + "\n" + "Remains active for single use.";
 				break;
 			case 18:
-				newVar2 = 100f * newVar4;
-				newVar = "Increase all gold dropped by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 100f * spiritMult;
+				skillDesc1 = "Increase all gold dropped by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 19:
-				newVar = "Freeze all enemies in range for 2s." + "\n" + "Remains active for single use.";
+				skillDesc1 = "Freeze all enemies in range for 2s." + "\n" + "Remains active for single use.";
 				break;
 			case 20:
-				newVar2 = 250f * newVar4;
-				newVar = "Increase all towers' damage by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 250f * spiritMult;
+				skillDesc1 = "Increase all towers' damage by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill1TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			default:
 				break;
 		}
-		return newVar;
+		return skillDesc1;
 	}
 
 	/// <summary>
@@ -506,95 +506,95 @@ public partial class TowerManager : MonoBehaviour
 	/// </summary>
 	public string getTowerSkillDesc2(int towerNum)
 	{
-		string newVar = string.Empty;
-		float newVar2 = 0;
-		float newVar3 = 0;
-		float newVar4 = 1 + GameManager.Instance.bpShamansSpiritLevel * 0.05f;
+		string skillDesc2 = string.Empty;
+		float scaledAmt = 0;
+		float scaledAmt2 = 0;
+		float spiritMult = 1 + GameManager.Instance.bpShamansSpiritLevel * 0.05f;
 
 		switch (towerNum)
 		{
 			case 1:
-				newVar2 = 50f * newVar4;
-				newVar = "Increase all gold dropped by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 50f * spiritMult;
+				skillDesc2 = "Increase all gold dropped by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 2:
-				newVar2 = 50f * newVar4;
-				newVar = "Increase all frost type towers' damage by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 50f * spiritMult;
+				skillDesc2 = "Increase all frost type towers' damage by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 3:
-				newVar = "This tower's attacks slow enemy movement speed by 33%." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
+				skillDesc2 = "This tower's attacks slow enemy movement speed by 33%." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 4:
-				newVar = "This tower's attacks slow enemy movement speed by 75%." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
+				skillDesc2 = "This tower's attacks slow enemy movement speed by 75%." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 5:
-				newVar = "This tower's attacks will trap an enemy for 1s." + "\n" + "Remains active for one attack" + ".";
+				skillDesc2 = "This tower's attacks will trap an enemy for 1s." + "\n" + "Remains active for one attack" + ".";
 				break;
 			case 6:
-				newVar = "This tower's attacks gain splash damage." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
+				skillDesc2 = "This tower's attacks gain splash damage." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 7:
-				newVar2 = 0.5f * newVar4;
+				scaledAmt = 0.5f * spiritMult;
 				// Range bonuses are in metres and use F2. For example, 0.5 * 1.2 = 0.60m at
 				// upgrade level 4.
-				newVar = "Increase all towers' range by +" + newVar2.ToString("F2") + "m" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
+				skillDesc2 = "Increase all towers' range by +" + scaledAmt.ToString("F2") + "m" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 8:
-				newVar2 = 100f * newVar4;
-				newVar = "Increase all towers' critical hit damage by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 100f * spiritMult;
+				skillDesc2 = "Increase all towers' critical hit damage by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 9:
-				newVar2 = 100f * newVar4;
-				newVar = "Increase this tower's damage by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 100f * spiritMult;
+				skillDesc2 = "Increase this tower's damage by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 10:
-				newVar2 = 50f * newVar4;
-				newVar = "Increase all splash type towers' damage by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 50f * spiritMult;
+				skillDesc2 = "Increase all splash type towers' damage by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 11:
-				newVar2 = 100f * newVar4;
-				newVar = "Increase this tower's damage to bosses by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 100f * spiritMult;
+				skillDesc2 = "Increase this tower's damage to bosses by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 12:
-				newVar2 = 1f * newVar4;
-				newVar = "Increase all towers' range by +" + newVar2.ToString("F2") + "m" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 1f * spiritMult;
+				skillDesc2 = "Increase all towers' range by +" + scaledAmt.ToString("F2") + "m" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 13:
-				newVar = "This tower's poison effect does full damage per hit." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
+				skillDesc2 = "This tower's poison effect does full damage per hit." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 14:
-				newVar2 = 50f * newVar4;
-				newVar = "Increase " + "all speed type towers' damage by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 50f * spiritMult;
+				skillDesc2 = "Increase " + "all speed type towers' damage by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 15:
-				newVar2 = 100f * newVar4;
-				newVar = "This tower's splash range is increased by +" + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 100f * spiritMult;
+				skillDesc2 = "This tower's splash range is increased by +" + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 16:
-				newVar2 = 100f * newVar4;
-				newVar = "Increase this tower's attack speed by " + newVar2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
+				scaledAmt = 100f * spiritMult;
+				skillDesc2 = "Increase this tower's attack speed by " + scaledAmt.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 17:
-				newVar2 = 100f * newVar4;
-				newVar3 = 100f * newVar4;
+				scaledAmt = 100f * spiritMult;
+				scaledAmt2 = 100f * spiritMult;
 				// Both the damage and the speed bonus scale by the same multiplier. At upgrade
 				// level 0 each is 100%.
-				newVar = "Increase this tower's damage by +" + newVar2.ToString("F0") + "% and speed by " + newVar3.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
+				skillDesc2 = "Increase this tower's damage by +" + scaledAmt.ToString("F0") + "% and speed by " + scaledAmt2.ToString("F0") + "%" + "." + "\n" + "Remains active for " + getSkill2TimeActive(towerNum).ToString("F2") + "s" + ".";
 				break;
 			case 18:
-				newVar = "Apply poison effect to all enemies on screen." + "\n" + "Remains active for single use.";
+				skillDesc2 = "Apply poison effect to all enemies on screen." + "\n" + "Remains active for single use.";
 				break;
 			case 19:
-				newVar = "Apply frost effect to all enemies on screen." + "\n" + "Remains active for single use.";
+				skillDesc2 = "Apply frost effect to all enemies on screen." + "\n" + "Remains active for single use.";
 				break;
 			case 20:
 				// Towers 18 to 20 have single-use second skills, so no duration is read for them.
-				newVar = "Instantly refill 50% of all towers' mana." + "\n" + "Remains active for single use.";
+				skillDesc2 = "Instantly refill 50% of all towers' mana." + "\n" + "Remains active for single use.";
 				break;
 			default:
 				break;
 		}
-		return newVar;
+		return skillDesc2;
 	}
 
 	/// <summary>
@@ -603,74 +603,74 @@ public partial class TowerManager : MonoBehaviour
 	/// </summary>
 	public int getTowerPassiveLevel(int towerNum)
 	{
-		int newVar = 0;
+		int passiveLevel = 0;
 
 		switch (towerNum)
 		{
 			case 1:
-				newVar = GameManager.Instance.tower1PassiveLevel;
+				passiveLevel = GameManager.Instance.tower1PassiveLevel;
 				break;
 			case 2:
-				newVar = GameManager.Instance.tower2PassiveLevel;
+				passiveLevel = GameManager.Instance.tower2PassiveLevel;
 				break;
 			case 3:
-				newVar = GameManager.Instance.tower3PassiveLevel;
+				passiveLevel = GameManager.Instance.tower3PassiveLevel;
 				break;
 			case 4:
-				newVar = GameManager.Instance.tower4PassiveLevel;
+				passiveLevel = GameManager.Instance.tower4PassiveLevel;
 				break;
 			case 5:
-				newVar = GameManager.Instance.tower5PassiveLevel;
+				passiveLevel = GameManager.Instance.tower5PassiveLevel;
 				break;
 			case 6:
-				newVar = GameManager.Instance.tower6PassiveLevel;
+				passiveLevel = GameManager.Instance.tower6PassiveLevel;
 				break;
 			case 7:
-				newVar = GameManager.Instance.tower7PassiveLevel;
+				passiveLevel = GameManager.Instance.tower7PassiveLevel;
 				break;
 			case 8:
-				newVar = GameManager.Instance.tower8PassiveLevel;
+				passiveLevel = GameManager.Instance.tower8PassiveLevel;
 				break;
 			case 9:
-				newVar = GameManager.Instance.tower9PassiveLevel;
+				passiveLevel = GameManager.Instance.tower9PassiveLevel;
 				break;
 			case 10:
-				newVar = GameManager.Instance.tower10PassiveLevel;
+				passiveLevel = GameManager.Instance.tower10PassiveLevel;
 				break;
 			case 11:
-				newVar = GameManager.Instance.tower11PassiveLevel;
+				passiveLevel = GameManager.Instance.tower11PassiveLevel;
 				break;
 			case 12:
-				newVar = GameManager.Instance.tower12PassiveLevel;
+				passiveLevel = GameManager.Instance.tower12PassiveLevel;
 				break;
 			case 13:
-				newVar = GameManager.Instance.tower13PassiveLevel;
+				passiveLevel = GameManager.Instance.tower13PassiveLevel;
 				break;
 			case 14:
-				newVar = GameManager.Instance.tower14PassiveLevel;
+				passiveLevel = GameManager.Instance.tower14PassiveLevel;
 				break;
 			case 15:
-				newVar = GameManager.Instance.tower15PassiveLevel;
+				passiveLevel = GameManager.Instance.tower15PassiveLevel;
 				break;
 			case 16:
-				newVar = GameManager.Instance.tower16PassiveLevel;
+				passiveLevel = GameManager.Instance.tower16PassiveLevel;
 				break;
 			case 17:
-				newVar = GameManager.Instance.tower17PassiveLevel;
+				passiveLevel = GameManager.Instance.tower17PassiveLevel;
 				break;
 			case 18:
-				newVar = GameManager.Instance.tower18PassiveLevel;
+				passiveLevel = GameManager.Instance.tower18PassiveLevel;
 				break;
 			case 19:
-				newVar = GameManager.Instance.tower19PassiveLevel;
+				passiveLevel = GameManager.Instance.tower19PassiveLevel;
 				break;
 			case 20:
-				newVar = GameManager.Instance.tower20PassiveLevel;
+				passiveLevel = GameManager.Instance.tower20PassiveLevel;
 				break;
 			default:
 				break;
 		}
-		return newVar;
+		return passiveLevel;
 	}
 
 	/// <summary>
@@ -678,69 +678,69 @@ public partial class TowerManager : MonoBehaviour
 	/// </summary>
 	public string getPassiveSkillDesc(int towerNum)
 	{
-		string newVar = string.Empty;
+		string passiveSkillDesc = string.Empty;
 
 		switch (towerNum)
 		{
 			case 1:
-				newVar = GameManager.Instance.tower1PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower1PassiveSkillTitle;
 				break;
 			case 2:
-				newVar = GameManager.Instance.tower2PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower2PassiveSkillTitle;
 				break;
 			case 3:
-				newVar = GameManager.Instance.tower3PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower3PassiveSkillTitle;
 				break;
 			case 4:
-				newVar = GameManager.Instance.tower4PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower4PassiveSkillTitle;
 				break;
 			case 5:
-				newVar = GameManager.Instance.tower5PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower5PassiveSkillTitle;
 				break;
 			case 6:
-				newVar = GameManager.Instance.tower6PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower6PassiveSkillTitle;
 				break;
 			case 7:
-				newVar = GameManager.Instance.tower7PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower7PassiveSkillTitle;
 				break;
 			case 8:
-				newVar = GameManager.Instance.tower8PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower8PassiveSkillTitle;
 				break;
 			case 9:
-				newVar = GameManager.Instance.tower9PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower9PassiveSkillTitle;
 				break;
 			case 10:
-				newVar = GameManager.Instance.tower10PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower10PassiveSkillTitle;
 				break;
 			case 11:
-				newVar = GameManager.Instance.tower11PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower11PassiveSkillTitle;
 				break;
 			case 12:
-				newVar = GameManager.Instance.tower12PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower12PassiveSkillTitle;
 				break;
 			case 13:
-				newVar = GameManager.Instance.tower13PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower13PassiveSkillTitle;
 				break;
 			case 14:
-				newVar = GameManager.Instance.tower14PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower14PassiveSkillTitle;
 				break;
 			case 15:
-				newVar = GameManager.Instance.tower15PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower15PassiveSkillTitle;
 				break;
 			case 16:
-				newVar = GameManager.Instance.tower16PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower16PassiveSkillTitle;
 				break;
 			case 17:
-				newVar = GameManager.Instance.tower17PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower17PassiveSkillTitle;
 				break;
 			case 18:
-				newVar = GameManager.Instance.tower18PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower18PassiveSkillTitle;
 				break;
 			case 19:
-				newVar = GameManager.Instance.tower19PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower19PassiveSkillTitle;
 				break;
 			case 20:
-				newVar = GameManager.Instance.tower20PassiveSkillTitle;
+				passiveSkillDesc = GameManager.Instance.tower20PassiveSkillTitle;
 				break;
 			default:
 				break;
@@ -749,47 +749,47 @@ public partial class TowerManager : MonoBehaviour
 		// Titles are matched exactly and case-sensitively. A title not listed here is returned
 		// unchanged, and an unknown tower number returns an empty string. The numbers in these
 		// texts are fixed and do not read any upgrade level.
-		if (newVar == "Blessed")
+		if (passiveSkillDesc == "Blessed")
 		{
-			newVar = "Blessed: Increase this tower's critical hit chance by +2.5%";
+			passiveSkillDesc = "Blessed: Increase this tower's critical hit chance by +2.5%";
 		}
-		else if (newVar == "Striker")
+		else if (passiveSkillDesc == "Striker")
 		{
-			newVar = "Striker: Increase this tower's critical hit damage by +75%";
+			passiveSkillDesc = "Striker: Increase this tower's critical hit damage by +75%";
 		}
-		else if (newVar == "Loner")
+		else if (passiveSkillDesc == "Loner")
 		{
-			newVar = "Loner: Increase this tower's base damage by +200%";
+			passiveSkillDesc = "Loner: Increase this tower's base damage by +200%";
 		}
-		else if (newVar == "Supporter")
+		else if (passiveSkillDesc == "Supporter")
 		{
-			newVar = "Supporter: Increase all towers' base damage by +25%";
+			passiveSkillDesc = "Supporter: Increase all towers' base damage by +25%";
 		}
-		else if (newVar == "Longshot")
+		else if (passiveSkillDesc == "Longshot")
 		{
-			newVar = "Longshot: Increase this tower's range by +0.10m";
+			passiveSkillDesc = "Longshot: Increase this tower's range by +0.10m";
 		}
-		else if (newVar == "Alchemist")
+		else if (passiveSkillDesc == "Alchemist")
 		{
-			newVar = "Alchemist: Increase the gold dropped from enemies by +15%";
+			passiveSkillDesc = "Alchemist: Increase the gold dropped from enemies by +15%";
 		}
-		else if (newVar == "Shaman")
+		else if (passiveSkillDesc == "Shaman")
 		{
-			newVar = "Shaman: Increase this tower's mana by +20";
+			passiveSkillDesc = "Shaman: Increase this tower's mana by +20";
 		}
-		else if (newVar == "Mentor")
+		else if (passiveSkillDesc == "Mentor")
 		{
-			newVar = "Mentor: Increase all towers' mana by +5";
+			passiveSkillDesc = "Mentor: Increase all towers' mana by +5";
 		}
-		else if (newVar == "Milestone")
+		else if (passiveSkillDesc == "Milestone")
 		{
-			newVar = "Milestone: Increase this tower's base damage by +750%";
+			passiveSkillDesc = "Milestone: Increase this tower's base damage by +750%";
 		}
-		else if (newVar == "Master")
+		else if (passiveSkillDesc == "Master")
 		{
-			newVar = "Master: Increase ALL this tower's damage by +4000%";
+			passiveSkillDesc = "Master: Increase ALL this tower's damage by +4000%";
 		}
-		return newVar;
+		return passiveSkillDesc;
 	}
 
 	/// <summary>

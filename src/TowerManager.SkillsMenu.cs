@@ -426,7 +426,7 @@ public partial class TowerManager : MonoBehaviour {
 	/// </summary>
 	public float getSkill1TimeActive(int towerNum) {
 		float returnNum = 0f;
-		bool doLuck = false;
+		bool fixedDuration = false;
 		switch (towerNum) {
 		// Tower 0 has no base time or equipment bonus.
 		case 0:
@@ -498,7 +498,7 @@ public partial class TowerManager : MonoBehaviour {
 		case 17:
 			returnNum = 5f;
 			returnNum += EquipmentManager.Instance.tower17Equip.skillLength;
-			doLuck = true;
+			fixedDuration = true;
 			break;
 		case 18:
 			returnNum = 10f;
@@ -523,7 +523,7 @@ public partial class TowerManager : MonoBehaviour {
 		returnNum += 0.25f * GameManager.Instance.bpEnchantmentsLevel;
 		// This runs after both bonuses, so for tower 17 the result is exactly 5 seconds whatever
 		// the equipment, aura or enchantment levels are.
-		if(doLuck) {
+		if(fixedDuration) {
 			returnNum = 5f;
 		}
 		return returnNum;
@@ -535,7 +535,7 @@ public partial class TowerManager : MonoBehaviour {
 	/// </summary>
 	public float getSkill2TimeActive(int towerNum) {
 		float returnNum = 0f;
-		bool doLuck = false;
+		bool fixedDuration = false;
 		switch (towerNum) {
 		case 0:
 			break;
@@ -610,17 +610,17 @@ public partial class TowerManager : MonoBehaviour {
 		case 18:
 			returnNum = 5f;
 			returnNum += EquipmentManager.Instance.tower18Equip.skillLength;
-			doLuck = true;
+			fixedDuration = true;
 			break;
 		case 19:
 			returnNum = 5f;
 			returnNum += EquipmentManager.Instance.tower19Equip.skillLength;
-			doLuck = true;
+			fixedDuration = true;
 			break;
 		case 20:
 			returnNum = 5f;
 			returnNum += EquipmentManager.Instance.tower20Equip.skillLength;
-			doLuck = true;
+			fixedDuration = true;
 			break;
 		default:
 			break;
@@ -631,7 +631,7 @@ public partial class TowerManager : MonoBehaviour {
 		returnNum += 0.25f * GameManager.Instance.bpEnchantmentsLevel;
 		// For towers 18, 19 and 20 the result is exactly 5 seconds, because this replaces the
 		// base, equipment and both bonuses added above.
-		if(doLuck) {
+		if(fixedDuration) {
 			returnNum = 5f;
 		}
 		return returnNum;

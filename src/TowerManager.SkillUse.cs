@@ -17,7 +17,7 @@ public partial class TowerManager : MonoBehaviour
         UIManager.Instance.closeEverything();
         // This is the shared starting cooldown for every tower's first skill. It is reset to 45 on
         // each click, so reductions never stack between uses.
-        float mycdf = 45;
+        float cooldown = 45;
         // Every click counts toward the achievement total and, while the second mission is about
         // skills, toward that mission's progress. This happens before the tower is matched, so it
         // counts even when the name matches no branch.
@@ -31,7 +31,7 @@ public partial class TowerManager : MonoBehaviour
         // The base cooldown is 45, lowered by one per bpMagicStoneLevel. Each branch then
         // subtracts the selected tower's equipment skillCooldown. For example, level 3 and an
         // equipment bonus of 2 give 45 - 3 - 2 = 40.
-        mycdf -= GameManager.Instance.bpMagicStoneLevel;
+        cooldown -= GameManager.Instance.bpMagicStoneLevel;
         if (savedTowerSkillClicked.name == "Knight")
         {
             // The energy cost comes from the tower's own first-skill cost, looked up by its tower
@@ -41,119 +41,119 @@ public partial class TowerManager : MonoBehaviour
             skill1Knight.timeActive = getSkill1TimeActive(1);
             // The final cooldown can end up below the base of 45 by the sum of both reductions,
             // with no lower limit applied here.
-            skill1Knight.cooldown = mycdf - EquipmentManager.Instance.tower1Equip.skillCooldown;
+            skill1Knight.cooldown = cooldown - EquipmentManager.Instance.tower1Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Snowblower")
         {
             GameManager.Instance.tower2CurrentMana -= getSkillManaCost1(2);
             skill1Snowblower.isActive = true;
             skill1Snowblower.timeActive = getSkill1TimeActive(2);
-            skill1Snowblower.cooldown = mycdf - EquipmentManager.Instance.tower2Equip.skillCooldown;
+            skill1Snowblower.cooldown = cooldown - EquipmentManager.Instance.tower2Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Axe Thrower")
         {
             GameManager.Instance.tower3CurrentMana -= getSkillManaCost1(3);
             skill1AxeThrower.isActive = true;
             skill1AxeThrower.timeActive = getSkill1TimeActive(3);
-            skill1AxeThrower.cooldown = mycdf - EquipmentManager.Instance.tower3Equip.skillCooldown;
+            skill1AxeThrower.cooldown = cooldown - EquipmentManager.Instance.tower3Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Giant")
         {
             GameManager.Instance.tower4CurrentMana -= getSkillManaCost1(4);
             skill1Giant.isActive = true;
             skill1Giant.timeActive = getSkill1TimeActive(4);
-            skill1Giant.cooldown = mycdf - EquipmentManager.Instance.tower4Equip.skillCooldown;
+            skill1Giant.cooldown = cooldown - EquipmentManager.Instance.tower4Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Spider")
         {
             GameManager.Instance.tower5CurrentMana -= getSkillManaCost1(5);
             skill1Spider.isActive = true;
             skill1Spider.timeActive = getSkill1TimeActive(5);
-            skill1Spider.cooldown = mycdf - EquipmentManager.Instance.tower5Equip.skillCooldown;
+            skill1Spider.cooldown = cooldown - EquipmentManager.Instance.tower5Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Turret")
         {
             GameManager.Instance.tower6CurrentMana -= getSkillManaCost1(6);
             skill1Turret.isActive = true;
             skill1Turret.timeActive = getSkill1TimeActive(6);
-            skill1Turret.cooldown = mycdf - EquipmentManager.Instance.tower6Equip.skillCooldown;
+            skill1Turret.cooldown = cooldown - EquipmentManager.Instance.tower6Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Marine")
         {
             GameManager.Instance.tower7CurrentMana -= getSkillManaCost1(7);
             skill1Marine.isActive = true;
             skill1Marine.timeActive = getSkill1TimeActive(7);
-            skill1Marine.cooldown = mycdf - EquipmentManager.Instance.tower7Equip.skillCooldown;
+            skill1Marine.cooldown = cooldown - EquipmentManager.Instance.tower7Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Minotaur")
         {
             GameManager.Instance.tower8CurrentMana -= getSkillManaCost1(8);
             skill1Minotaur.isActive = true;
             skill1Minotaur.timeActive = getSkill1TimeActive(8);
-            skill1Minotaur.cooldown = mycdf - EquipmentManager.Instance.tower8Equip.skillCooldown;
+            skill1Minotaur.cooldown = cooldown - EquipmentManager.Instance.tower8Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Ice Giant")
         {
             GameManager.Instance.tower9CurrentMana -= getSkillManaCost1(9);
             skill1IceGiant.isActive = true;
             skill1IceGiant.timeActive = getSkill1TimeActive(9);
-            skill1IceGiant.cooldown = mycdf - EquipmentManager.Instance.tower9Equip.skillCooldown;
+            skill1IceGiant.cooldown = cooldown - EquipmentManager.Instance.tower9Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Golem")
         {
             GameManager.Instance.tower10CurrentMana -= getSkillManaCost1(10);
             skill1Golem.isActive = true;
             skill1Golem.timeActive = getSkill1TimeActive(10);
-            skill1Golem.cooldown = mycdf - EquipmentManager.Instance.tower10Equip.skillCooldown;
+            skill1Golem.cooldown = cooldown - EquipmentManager.Instance.tower10Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Compsognathus")
         {
             GameManager.Instance.tower11CurrentMana -= getSkillManaCost1(11);
             skill1Compsognathus.isActive = true;
             skill1Compsognathus.timeActive = getSkill1TimeActive(11);
-            skill1Compsognathus.cooldown = mycdf - EquipmentManager.Instance.tower11Equip.skillCooldown;
+            skill1Compsognathus.cooldown = cooldown - EquipmentManager.Instance.tower11Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Sharpshooter")
         {
             GameManager.Instance.tower12CurrentMana -= getSkillManaCost1(12);
             skill1Sharpshooter.isActive = true;
             skill1Sharpshooter.timeActive = getSkill1TimeActive(12);
-            skill1Sharpshooter.cooldown = mycdf - EquipmentManager.Instance.tower12Equip.skillCooldown;
+            skill1Sharpshooter.cooldown = cooldown - EquipmentManager.Instance.tower12Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Dragon Boar")
         {
             GameManager.Instance.tower13CurrentMana -= getSkillManaCost1(13);
             skill1DragonBoar.isActive = true;
             skill1DragonBoar.timeActive = getSkill1TimeActive(13);
-            skill1DragonBoar.cooldown = mycdf - EquipmentManager.Instance.tower13Equip.skillCooldown;
+            skill1DragonBoar.cooldown = cooldown - EquipmentManager.Instance.tower13Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Cyclops")
         {
             GameManager.Instance.tower14CurrentMana -= getSkillManaCost1(14);
             skill1Cyclops.isActive = true;
             skill1Cyclops.timeActive = getSkill1TimeActive(14);
-            skill1Cyclops.cooldown = mycdf - EquipmentManager.Instance.tower14Equip.skillCooldown;
+            skill1Cyclops.cooldown = cooldown - EquipmentManager.Instance.tower14Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Tank")
         {
             GameManager.Instance.tower15CurrentMana -= getSkillManaCost1(15);
             skill1Tank.isActive = true;
             skill1Tank.timeActive = getSkill1TimeActive(15);
-            skill1Tank.cooldown = mycdf - EquipmentManager.Instance.tower15Equip.skillCooldown;
+            skill1Tank.cooldown = cooldown - EquipmentManager.Instance.tower15Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Flamethrower")
         {
             GameManager.Instance.tower16CurrentMana -= getSkillManaCost1(16);
             skill1Flamethrower.isActive = true;
             skill1Flamethrower.timeActive = getSkill1TimeActive(16);
-            skill1Flamethrower.cooldown = mycdf - EquipmentManager.Instance.tower16Equip.skillCooldown;
+            skill1Flamethrower.cooldown = cooldown - EquipmentManager.Instance.tower16Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Rocket Turret")
         {
             GameManager.Instance.tower17CurrentMana -= getSkillManaCost1(17);
             skill1RocketTurret.isActive = true;
             skill1RocketTurret.timeActive = getSkill1TimeActive(17);
-            skill1RocketTurret.cooldown = mycdf - EquipmentManager.Instance.tower17Equip.skillCooldown;
+            skill1RocketTurret.cooldown = cooldown - EquipmentManager.Instance.tower17Equip.skillCooldown;
 
             // The full-screen effect is created with no position set and is destroyed after 5
             // seconds. It is only visual; the damage is applied in the loop below, in the same
@@ -181,21 +181,21 @@ public partial class TowerManager : MonoBehaviour
             GameManager.Instance.tower18CurrentMana -= getSkillManaCost1(18);
             skill1ForestGuard.isActive = true;
             skill1ForestGuard.timeActive = getSkill1TimeActive(18);
-            skill1ForestGuard.cooldown = mycdf - EquipmentManager.Instance.tower18Equip.skillCooldown;
+            skill1ForestGuard.cooldown = cooldown - EquipmentManager.Instance.tower18Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Ice Rhino")
         {
             GameManager.Instance.tower19CurrentMana -= getSkillManaCost1(19);
             skill1IceRhino.isActive = true;
             skill1IceRhino.timeActive = getSkill1TimeActive(19);
-            skill1IceRhino.cooldown = mycdf - EquipmentManager.Instance.tower19Equip.skillCooldown;
+            skill1IceRhino.cooldown = cooldown - EquipmentManager.Instance.tower19Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Mage Tower")
         {
             GameManager.Instance.tower20CurrentMana -= getSkillManaCost1(20);
             skill1MageTower.isActive = true;
             skill1MageTower.timeActive = getSkill1TimeActive(20);
-            skill1MageTower.cooldown = mycdf - EquipmentManager.Instance.tower20Equip.skillCooldown;
+            skill1MageTower.cooldown = cooldown - EquipmentManager.Instance.tower20Equip.skillCooldown;
         }
     }
 
@@ -210,139 +210,139 @@ public partial class TowerManager : MonoBehaviour
         UIManager.Instance.closeEverything();
         // The second skill starts from the same 45 base as the first skill and uses the same
         // reductions.
-        float mycdf = 45;
+        float cooldown = 45;
         GameManager.Instance.achSkillsUsed += 1;
         if (GameManager.Instance.mission2Title == "skills")
         {
             GameManager.Instance.mission2Value1 += 1;
         }
         SoundManager.Instance.playSkill();
-        mycdf -= GameManager.Instance.bpMagicStoneLevel;
+        cooldown -= GameManager.Instance.bpMagicStoneLevel;
         if (savedTowerSkillClicked.name == "Knight")
         {
             GameManager.Instance.tower1CurrentMana -= getSkillManaCost2(1);
             skill2Knight.isActive = true;
             skill2Knight.timeActive = getSkill2TimeActive(1);
-            skill2Knight.cooldown = mycdf - EquipmentManager.Instance.tower1Equip.skillCooldown;
+            skill2Knight.cooldown = cooldown - EquipmentManager.Instance.tower1Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Snowblower")
         {
             GameManager.Instance.tower2CurrentMana -= getSkillManaCost2(2);
             skill2Snowblower.isActive = true;
             skill2Snowblower.timeActive = getSkill2TimeActive(2);
-            skill2Snowblower.cooldown = mycdf - EquipmentManager.Instance.tower2Equip.skillCooldown;
+            skill2Snowblower.cooldown = cooldown - EquipmentManager.Instance.tower2Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Axe Thrower")
         {
             GameManager.Instance.tower3CurrentMana -= getSkillManaCost2(3);
             skill2AxeThrower.isActive = true;
             skill2AxeThrower.timeActive = getSkill2TimeActive(3);
-            skill2AxeThrower.cooldown = mycdf - EquipmentManager.Instance.tower3Equip.skillCooldown;
+            skill2AxeThrower.cooldown = cooldown - EquipmentManager.Instance.tower3Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Giant")
         {
             GameManager.Instance.tower4CurrentMana -= getSkillManaCost2(4);
             skill2Giant.isActive = true;
             skill2Giant.timeActive = getSkill2TimeActive(4);
-            skill2Giant.cooldown = mycdf - EquipmentManager.Instance.tower4Equip.skillCooldown;
+            skill2Giant.cooldown = cooldown - EquipmentManager.Instance.tower4Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Spider")
         {
             GameManager.Instance.tower5CurrentMana -= getSkillManaCost2(5);
             skill2Spider.isActive = true;
             skill2Spider.timeActive = getSkill2TimeActive(5);
-            skill2Spider.cooldown = mycdf - EquipmentManager.Instance.tower5Equip.skillCooldown;
+            skill2Spider.cooldown = cooldown - EquipmentManager.Instance.tower5Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Turret")
         {
             GameManager.Instance.tower6CurrentMana -= getSkillManaCost2(6);
             skill2Turret.isActive = true;
             skill2Turret.timeActive = getSkill2TimeActive(6);
-            skill2Turret.cooldown = mycdf - EquipmentManager.Instance.tower6Equip.skillCooldown;
+            skill2Turret.cooldown = cooldown - EquipmentManager.Instance.tower6Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Marine")
         {
             GameManager.Instance.tower7CurrentMana -= getSkillManaCost2(7);
             skill2Marine.isActive = true;
             skill2Marine.timeActive = getSkill2TimeActive(7);
-            skill2Marine.cooldown = mycdf - EquipmentManager.Instance.tower7Equip.skillCooldown;
+            skill2Marine.cooldown = cooldown - EquipmentManager.Instance.tower7Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Minotaur")
         {
             GameManager.Instance.tower8CurrentMana -= getSkillManaCost2(8);
             skill2Minotaur.isActive = true;
             skill2Minotaur.timeActive = getSkill2TimeActive(8);
-            skill2Minotaur.cooldown = mycdf - EquipmentManager.Instance.tower8Equip.skillCooldown;
+            skill2Minotaur.cooldown = cooldown - EquipmentManager.Instance.tower8Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Ice Giant")
         {
             GameManager.Instance.tower9CurrentMana -= getSkillManaCost2(9);
             skill2IceGiant.isActive = true;
             skill2IceGiant.timeActive = getSkill2TimeActive(9);
-            skill2IceGiant.cooldown = mycdf - EquipmentManager.Instance.tower9Equip.skillCooldown;
+            skill2IceGiant.cooldown = cooldown - EquipmentManager.Instance.tower9Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Golem")
         {
             GameManager.Instance.tower10CurrentMana -= getSkillManaCost2(10);
             skill2Golem.isActive = true;
             skill2Golem.timeActive = getSkill2TimeActive(10);
-            skill2Golem.cooldown = mycdf - EquipmentManager.Instance.tower10Equip.skillCooldown;
+            skill2Golem.cooldown = cooldown - EquipmentManager.Instance.tower10Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Compsognathus")
         {
             GameManager.Instance.tower11CurrentMana -= getSkillManaCost2(11);
             skill2Compsognathus.isActive = true;
             skill2Compsognathus.timeActive = getSkill2TimeActive(11);
-            skill2Compsognathus.cooldown = mycdf - EquipmentManager.Instance.tower11Equip.skillCooldown;
+            skill2Compsognathus.cooldown = cooldown - EquipmentManager.Instance.tower11Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Sharpshooter")
         {
             GameManager.Instance.tower12CurrentMana -= getSkillManaCost2(12);
             skill2Sharpshooter.isActive = true;
             skill2Sharpshooter.timeActive = getSkill2TimeActive(12);
-            skill2Sharpshooter.cooldown = mycdf - EquipmentManager.Instance.tower12Equip.skillCooldown;
+            skill2Sharpshooter.cooldown = cooldown - EquipmentManager.Instance.tower12Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Dragon Boar")
         {
             GameManager.Instance.tower13CurrentMana -= getSkillManaCost2(13);
             skill2DragonBoar.isActive = true;
             skill2DragonBoar.timeActive = getSkill2TimeActive(13);
-            skill2DragonBoar.cooldown = mycdf - EquipmentManager.Instance.tower13Equip.skillCooldown;
+            skill2DragonBoar.cooldown = cooldown - EquipmentManager.Instance.tower13Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Cyclops")
         {
             GameManager.Instance.tower14CurrentMana -= getSkillManaCost2(14);
             skill2Cyclops.isActive = true;
             skill2Cyclops.timeActive = getSkill2TimeActive(14);
-            skill2Cyclops.cooldown = mycdf - EquipmentManager.Instance.tower14Equip.skillCooldown;
+            skill2Cyclops.cooldown = cooldown - EquipmentManager.Instance.tower14Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Tank")
         {
             GameManager.Instance.tower15CurrentMana -= getSkillManaCost2(15);
             skill2Tank.isActive = true;
             skill2Tank.timeActive = getSkill2TimeActive(15);
-            skill2Tank.cooldown = mycdf - EquipmentManager.Instance.tower15Equip.skillCooldown;
+            skill2Tank.cooldown = cooldown - EquipmentManager.Instance.tower15Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Flamethrower")
         {
             GameManager.Instance.tower16CurrentMana -= getSkillManaCost2(16);
             skill2Flamethrower.isActive = true;
             skill2Flamethrower.timeActive = getSkill2TimeActive(16);
-            skill2Flamethrower.cooldown = mycdf - EquipmentManager.Instance.tower16Equip.skillCooldown;
+            skill2Flamethrower.cooldown = cooldown - EquipmentManager.Instance.tower16Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Rocket Turret")
         {
             GameManager.Instance.tower17CurrentMana -= getSkillManaCost2(17);
             skill2RocketTurret.isActive = true;
             skill2RocketTurret.timeActive = getSkill2TimeActive(17);
-            skill2RocketTurret.cooldown = mycdf - EquipmentManager.Instance.tower17Equip.skillCooldown;
+            skill2RocketTurret.cooldown = cooldown - EquipmentManager.Instance.tower17Equip.skillCooldown;
         }
         else if (savedTowerSkillClicked.name == "Forest Guard")
         {
             GameManager.Instance.tower18CurrentMana -= getSkillManaCost2(18);
             skill2ForestGuard.isActive = true;
             skill2ForestGuard.timeActive = getSkill2TimeActive(18);
-            skill2ForestGuard.cooldown = mycdf - EquipmentManager.Instance.tower18Equip.skillCooldown;
+            skill2ForestGuard.cooldown = cooldown - EquipmentManager.Instance.tower18Equip.skillCooldown;
 
             // A 5-second full-screen gas effect plays alongside the poison applied below.
             GameObject particles = Instantiate(lightGasFullScreenParticles);
@@ -363,7 +363,7 @@ public partial class TowerManager : MonoBehaviour
             GameManager.Instance.tower19CurrentMana -= getSkillManaCost2(19);
             skill2IceRhino.isActive = true;
             skill2IceRhino.timeActive = getSkill2TimeActive(19);
-            skill2IceRhino.cooldown = mycdf - EquipmentManager.Instance.tower19Equip.skillCooldown;
+            skill2IceRhino.cooldown = cooldown - EquipmentManager.Instance.tower19Equip.skillCooldown;
 
             // A 5-second full-screen frost effect plays alongside the freeze applied below.
             GameObject particles = Instantiate(lightFrostFullScreenParticles);
@@ -384,7 +384,7 @@ public partial class TowerManager : MonoBehaviour
             GameManager.Instance.tower20CurrentMana -= getSkillManaCost2(20);
             skill2MageTower.isActive = true;
             skill2MageTower.timeActive = getSkill2TimeActive(20);
-            skill2MageTower.cooldown = mycdf - EquipmentManager.Instance.tower20Equip.skillCooldown;
+            skill2MageTower.cooldown = cooldown - EquipmentManager.Instance.tower20Equip.skillCooldown;
 
             GameObject particles = Instantiate(unholyVoidParticles);
             // The void effect is placed at the Mage Tower's own x and z but at a fixed height of
