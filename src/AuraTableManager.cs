@@ -80,9 +80,9 @@ public class AuraTableManager : MonoBehaviour {
 	/// </summary>
 	public void refreshAuras() {
 		// Aura numbers start at 1, matching getAuraLevel and the switch cases.
-		int x = 1;
+		int auraNum = 1;
 		foreach(GameObject auraTable in auraTableList) {
-			int auraLevel = getAuraLevel(x);
+			int auraLevel = getAuraLevel(auraNum);
 
 			if(auraLevel > 0) {
 				GameObject levelStatObj = auraTable.transform.FindChild("Level").gameObject;
@@ -96,7 +96,7 @@ public class AuraTableManager : MonoBehaviour {
 				// Per-level rates, e.g. level 3 shows Base Dmg +30%, Crit Chance +0.60%, Skill
 				// Length +0.30s. These rates are repeated in getNewAura and
 				// getNewAuraFromPrestige, so a change must be made in all three.
-				switch (x)	{
+				switch (auraNum)	{
 				case 1:
 					intStat = 10 * auraLevel;
 					stat1Txt.text = "Base Dmg: +" + intStat + "%";
@@ -142,7 +142,7 @@ public class AuraTableManager : MonoBehaviour {
 				// Every aura also shows Base Dmg equal to its level, e.g. level 4 gives +4%.
 				stat2Txt.text = "Base Dmg: +" + auraLevel + "%";
 			}
-			x++;
+			auraNum++;
 		}
 	}
 
@@ -668,8 +668,8 @@ public class AuraTableManager : MonoBehaviour {
 		newBpName = bpNameList[randIndex];
 
 		GameObject bpMenu = bpNewMenu.transform.FindChild("Blueprint").gameObject;
-		GameObject modHeader = bpMenu.transform.FindChild("Header").gameObject;
-		GameObject bpTitle = modHeader.transform.FindChild("Title").gameObject;
+		GameObject bpHeader = bpMenu.transform.FindChild("Header").gameObject;
+		GameObject bpTitle = bpHeader.transform.FindChild("Title").gameObject;
 		GameObject imgHolder = bpMenu.transform.FindChild("Icon").gameObject;
 		GameObject stat1 = bpMenu.transform.FindChild("Stat 1").gameObject;
 		GameObject stat2 = bpMenu.transform.FindChild("Stat 2").gameObject;

@@ -173,30 +173,30 @@ public class BlueprintTableManager : MonoBehaviour {
 		float tableWidth = (420 * 3);
 		// The first blueprint cell sits at x = 420, leaving the slot at 0 free. With 4 owned the
 		// cells sit at 420, 840, 1260 and 1680, and the list objects at 2100 and 2520.
-		int prevCellPos = 420;
+		int newCellPosX = 420;
 		if (blueprintHaveList.Count > 0) {
 			for (int i = 0; i < blueprintHaveList.Count; i++) {
 				// SetParent is called with worldPositionStays false, so the prefab keeps its local
 				// layout. Only x is then overwritten.
-				GameObject cell = Instantiate (tableCellPrefab) as GameObject;
+				GameObject cell = Instantiate (tableCellPrefab);
 				cell.name = blueprintHaveList[i];
 				cell.transform.SetParent (tableCellParent.transform, false);
 				Vector3 cellPos = cell.transform.localPosition;
-				cellPos.x = prevCellPos;
+				cellPos.x = newCellPosX;
 				cell.transform.localPosition = cellPos;
 				blueprintTableList.Add (cell);
 				tableWidth += 420.0f;
-				prevCellPos += 420;
+				newCellPosX += 420;
 			}
 		}
 
 		Vector3 bpListPos = listBlueprints1.transform.localPosition;
-		bpListPos.x = prevCellPos;
+		bpListPos.x = newCellPosX;
 		listBlueprints1.transform.localPosition = bpListPos;
-		prevCellPos += 420;
+		newCellPosX += 420;
 
 		Vector3 bpList2Pos = listBlueprints2.transform.localPosition;
-		bpList2Pos.x = prevCellPos;
+		bpList2Pos.x = newCellPosX;
 		listBlueprints2.transform.localPosition = bpList2Pos;
 
 		// Only the width changes; the height is kept as it is.
@@ -294,7 +294,7 @@ public class BlueprintTableManager : MonoBehaviour {
 			float costStartAmt = 0.00f;
 			float costMultiplierAmt = 0.00f;
 			string buttonTooltip = string.Empty;
-			string castTooltip = string.Empty;
+			string dmgTooltip = string.Empty;
 
 			if (b.name == "bpHeavyAssaultLevel") {
 				titleStr = "Heavy Assault";
@@ -308,7 +308,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 20.00f;
 				costMultiplierAmt = 1.18f;
 				buttonTooltip = "Base Dmg: +25%";
-				castTooltip = "Base Dmg: +5%";
+				dmgTooltip = "Base Dmg: +5%";
 			} else if (b.name == "bpAssassinBladeLevel") {
 				titleStr = "Assassin's Blade";
 				iconSprite = bpAssassinBladeSprite;
@@ -319,7 +319,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 20.00f;
 				costMultiplierAmt = 1.18f;
 				buttonTooltip = "Crit Dmg: +25%";
-				castTooltip = "Base Dmg: +5%";
+				dmgTooltip = "Base Dmg: +5%";
 			} else if (b.name == "bpEvilEyesLevel") {
 				titleStr = "Evil Eyes";
 				iconSprite = bpEvilEyesSprite;
@@ -330,7 +330,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 25.00f;
 				costMultiplierAmt = 1.25f;
 				buttonTooltip = "Crit Chance: +0.5%";
-				castTooltip = "Base Dmg: +7%";
+				dmgTooltip = "Base Dmg: +7%";
 			} else if (b.name == "bpLockedOnLevel") {
 				titleStr = "Locked On";
 				iconSprite = bpLockedOnSprite;
@@ -341,7 +341,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 40.00f;
 				costMultiplierAmt = 1.25f;
 				buttonTooltip = "Range: +0.05m";
-				castTooltip = "Base Dmg: +7%";
+				dmgTooltip = "Base Dmg: +7%";
 			} else if (b.name == "bpMysticStaffLevel") {
 				titleStr = "Mystic Staff";
 				iconSprite = bpMysticStaffSprite;
@@ -352,7 +352,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 15.00f;
 				costMultiplierAmt = 1.25f;
 				buttonTooltip = "Mana: +2";
-				castTooltip = "Base Dmg: +7%";
+				dmgTooltip = "Base Dmg: +7%";
 			} else if (b.name == "bpShamansSpiritLevel") {
 				titleStr = "Shaman's Spirit";
 				iconSprite = bpShamansSpiritSprite;
@@ -363,7 +363,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 30.00f;
 				costMultiplierAmt = 1.25f;
 				buttonTooltip = "Skill Strength: +5%";
-				castTooltip = "Base Dmg: +7%";
+				dmgTooltip = "Base Dmg: +7%";
 			} else if (b.name == "bpEnchantmentsLevel") {
 				titleStr = "Enchantments";
 				iconSprite = bpEnchantmentsSprite;
@@ -374,7 +374,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 25.00f;
 				costMultiplierAmt = 1.25f;
 				buttonTooltip = "Skill Length: +0.25s";
-				castTooltip = "Base Dmg: +7%";
+				dmgTooltip = "Base Dmg: +7%";
 			} else if (b.name == "bpMagicStoneLevel") {
 				titleStr = "Magic Stone";
 				iconSprite = bpMagicStoneSprite;
@@ -385,7 +385,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 20.00f;
 				costMultiplierAmt = 1.18f;
 				buttonTooltip = "Skill Cooldown: -1s";
-				castTooltip = "Base Dmg: +5%";
+				dmgTooltip = "Base Dmg: +5%";
 			} else if (b.name == "bpInvigorateLevel") {
 				titleStr = "Invigorate";
 				iconSprite = bpInvigorateSprite;
@@ -396,7 +396,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 50.00f;
 				costMultiplierAmt = 1.50f;
 				buttonTooltip = "Mana Regen: -0.5s";
-				castTooltip = "Base Dmg: +10%";
+				dmgTooltip = "Base Dmg: +10%";
 			} else if (b.name == "bpRetentionLevel") {
 				titleStr = "Retention";
 				iconSprite = bpRetentionSprite;
@@ -407,7 +407,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 50.00f;
 				costMultiplierAmt = 1.50f;
 				buttonTooltip = "Mana Cost: -1";
-				castTooltip = "Base Dmg: +10%";
+				dmgTooltip = "Base Dmg: +10%";
 			} else if (b.name == "bpPillageLevel") {
 				titleStr = "Pillage";
 				iconSprite = bpPillageSprite;
@@ -418,7 +418,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 25.00f;
 				costMultiplierAmt = 1.18f;
 				buttonTooltip = "Gold Drop: +5%";
-				castTooltip = "Base Dmg: +5%";
+				dmgTooltip = "Base Dmg: +5%";
 			} else if (b.name == "bpRagsToRichesLevel") {
 				titleStr = "Rags to Riches";
 				iconSprite = bpRagsToRichesSprite;
@@ -429,7 +429,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 15.00f;
 				costMultiplierAmt = 1.18f;
 				buttonTooltip = "Chest Gold: +5%";
-				castTooltip = "Base Dmg: +5%";
+				dmgTooltip = "Base Dmg: +5%";
 			} else if (b.name == "bpFavoredLevel") {
 				titleStr = "Favored";
 				iconSprite = bpFavoredSprite;
@@ -440,7 +440,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 40.00f;
 				costMultiplierAmt = 1.25f;
 				buttonTooltip = "Chest Chance: +0.5%";
-				castTooltip = "Base Dmg: +7%";
+				dmgTooltip = "Base Dmg: +7%";
 			} else if (b.name == "bpFortuitousLevel") {
 				titleStr = "Fortuitous";
 				iconSprite = bpFortuitousSprite;
@@ -451,7 +451,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 25.00f;
 				costMultiplierAmt = 1.18f;
 				buttonTooltip = "Boss Gold: +10%";
-				castTooltip = "Base Dmg: +5%";
+				dmgTooltip = "Base Dmg: +5%";
 			} else if (b.name == "bpOpulenceLevel") {
 				titleStr = "Opulence";
 				iconSprite = bpOpulenceSprite;
@@ -462,7 +462,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 50.00f;
 				costMultiplierAmt = 1.25f;
 				buttonTooltip = "Diamonds: +5%";
-				castTooltip = "Base Dmg: +7%";
+				dmgTooltip = "Base Dmg: +7%";
 			} else if (b.name == "bpNegotiatorLevel") {
 				titleStr = "Negotiator";
 				iconSprite = bpNegotiatorSprite;
@@ -473,7 +473,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 40.00f;
 				costMultiplierAmt = 1.25f;
 				buttonTooltip = "Upgrade Cost: -2%";
-				castTooltip = "Base Dmg: +7%";
+				dmgTooltip = "Base Dmg: +7%";
 			} else if (b.name == "bpDeceptionLevel") {
 				titleStr = "Deception";
 				iconSprite = bpDeceptionSprite;
@@ -484,7 +484,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 20.00f;
 				costMultiplierAmt = 1.25f;
 				buttonTooltip = "Enemy Health: -1%";
-				castTooltip = "Base Dmg: +7%";
+				dmgTooltip = "Base Dmg: +7%";
 			} else if (b.name == "bpFearTacticsLevel") {
 				titleStr = "Fear Tactics";
 				iconSprite = bpFearTacticsSprite;
@@ -495,7 +495,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 50.00f;
 				costMultiplierAmt = 1.50f;
 				buttonTooltip = "Enemies Per Wave: -1";
-				castTooltip = "Base Dmg: +10%";
+				dmgTooltip = "Base Dmg: +10%";
 			} else if (b.name == "bpTreasureHunterLevel") {
 				titleStr = "Treasure Hunter";
 				iconSprite = bpTreasureHunterSprite;
@@ -506,7 +506,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 25.00f;
 				costMultiplierAmt = 1.18f;
 				buttonTooltip = "Rare Equip Chance: +1%";
-				castTooltip = "Base Dmg: +5%";
+				dmgTooltip = "Base Dmg: +5%";
 			} else if (b.name == "bpBusinessmanLevel") {
 				titleStr = "Businessman";
 				iconSprite = bpBusinessmanSprite;
@@ -517,7 +517,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 20.00f;
 				costMultiplierAmt = 1.18f;
 				buttonTooltip = "Offline Gold: +2%";
-				castTooltip = "Base Dmg: +5%";
+				dmgTooltip = "Base Dmg: +5%";
 			} else if (b.name == "bpPreservationLevel") {
 				titleStr = "Preservation";
 				iconSprite = bpPreservationSprite;
@@ -528,7 +528,7 @@ public class BlueprintTableManager : MonoBehaviour {
 				costStartAmt = 25.00f;
 				costMultiplierAmt = 1.25f;
 				buttonTooltip = "Starting Wave: +1%";
-				castTooltip = "Base Dmg: +7%";
+				dmgTooltip = "Base Dmg: +7%";
 			}
 
 			title.GetComponent<Text> ().text = titleStr;
@@ -568,7 +568,7 @@ public class BlueprintTableManager : MonoBehaviour {
 					upgradeButton.GetComponent<Button> ().enabled = false;
 				}
 				buttonCost.GetComponent<Text> ().text = upgradeCost.ToString ("n0");
-				buttonDesc.GetComponent<Text> ().text = buttonTooltip + "\n" + castTooltip;
+				buttonDesc.GetComponent<Text> ().text = buttonTooltip + "\n" + dmgTooltip;
 			} else {
 				buttonTitle.GetComponent<Text> ().text = "Max";
 				upgradeButton.GetComponent<Image> ().sprite = buttonGrey;

@@ -60,7 +60,7 @@ public class EquipmentTableManager : MonoBehaviour
         // keeps the updateTable call below from touching the old cards.
         equipTableList.Clear();
 
-        float newCellPosY = 420;
+        float tableWidth = 420;
         float newCellPosX = 10;
         // Tiers run from 1 to currentTier - 1. A currentTier of 1 or less makes no cards, leaving
         // the notice at x = 10 and the content width at 420.
@@ -70,7 +70,7 @@ public class EquipmentTableManager : MonoBehaviour
             int tNum = TowerManager.Instance.getTowerNumOfTier(i);
             
             //create cell and parent
-			GameObject cell = Instantiate(tableCellPrefab) as GameObject;
+			GameObject cell = Instantiate(tableCellPrefab);
             // The card's name carries the tower number. updateTable parses it back with int.Parse,
             // so any other name throws a FormatException there.
             cell.name = tNum.ToString();
@@ -83,7 +83,7 @@ public class EquipmentTableManager : MonoBehaviour
 			equipTableList.Add(cell);
             
             //make room for next tier
-            newCellPosY += 420;
+            tableWidth += 420;
             // Cards sit 420 apart from x = 10. With three cards, x is 10, 430 and 850, the notice
             // lands at 1270, and the width below is 1680.
             newCellPosX += 420;
@@ -96,7 +96,7 @@ public class EquipmentTableManager : MonoBehaviour
 
         // The width starts at 420 and grows 420 per card, which is 420 × (cards + 1), so the
         // scroll content also covers the notice cell.
-        tableCellParent.transform.GetComponent<RectTransform>().sizeDelta = new Vector2(newCellPosY, tableCellParent.transform.GetComponent<RectTransform>().sizeDelta.y);
+        tableCellParent.transform.GetComponent<RectTransform>().sizeDelta = new Vector2(tableWidth, tableCellParent.transform.GetComponent<RectTransform>().sizeDelta.y);
         updateTable();
 	}
 

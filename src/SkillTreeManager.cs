@@ -115,10 +115,10 @@ public class SkillTreeManager : MonoBehaviour {
 		
 		//Table
 		int thisLevel = 0;
-		int dmgAmount = 0;
+		int shownLevel = 0;
 		float rangeAmount = 0; 
 		int pctAmount = 0;
-		int testAmount = 0;
+		int baseDmgPct = 0;
 		
 		// Only Support8 writes desc3, so it is cleared first. Otherwise the tier text would stay
 		// on screen after selecting a different skill.
@@ -129,47 +129,47 @@ public class SkillTreeManager : MonoBehaviour {
 			// The level is clamped to at least 1 for display only. An unlearned skill shows the
 			// "Level 1" bonuses as a preview of what unlocking gives. thisLevel keeps the real
 			// value, which drives the cost and button state.
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
 			// At level 2 this displays +200% crit damage and +50% base damage.
-			pctAmount = 100 * dmgAmount;
+			pctAmount = 100 * shownLevel;
 			// Every attack skill adds 25% base damage per level, while the support skills below
 			// add 10% per level.
-			testAmount = 25 * dmgAmount;
+			baseDmgPct = 25 * shownLevel;
 			title.text = "Fury";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Crit Dmg: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to Normal towers only.");
 			doButtonDetails (thisLevel, 1, false);
 		} else if (selectedSkill == "Normal2") {
 			thisLevel = GameManager.Instance.treeNormal2;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = dmgAmount;
-			testAmount = 25 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = shownLevel;
+			baseDmgPct = 25 * shownLevel;
 			title.text = "Clarity";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Crit Chance: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to Normal towers only.");
 			// Only the "2" attack skills pass true and are capped at level 10. The "1" attack
 			// skills and every support skill are not capped here.
 			doButtonDetails (thisLevel, GameManager.Instance.treeNormal1, true);
 		} else if (selectedSkill == "Frost1") {
 			thisLevel = GameManager.Instance.treeFrost1;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
 			// At level 3 this shows "+0.30s", because "f2" always prints two decimals.
-			rangeAmount = 0.1f * dmgAmount;
-			testAmount = 25 * dmgAmount;
+			rangeAmount = 0.1f * shownLevel;
+			baseDmgPct = 25 * shownLevel;
 			title.text = "Ice Wave";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Frost Duration: +" + rangeAmount.ToString ("f2") + "s");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to Frost towers only.");
 			// The gate passed here has to match the prevLevel used for this skill in the
 			// updLevelAndBorder calls above. If they disagree, the border and the upgrade button
@@ -177,283 +177,283 @@ public class SkillTreeManager : MonoBehaviour {
 			doButtonDetails (thisLevel, GameManager.Instance.treeNormal1, false);
 		} else if (selectedSkill == "Frost2") {
 			thisLevel = GameManager.Instance.treeFrost2;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = 2 * dmgAmount;
-			testAmount = 25 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = 2 * shownLevel;
+			baseDmgPct = 25 * shownLevel;
 			title.text = "Daydreaming";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Frost Slow Effect: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to Frost towers only.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeFrost1, true);
 		} else if (selectedSkill == "Speed1") {
 			thisLevel = GameManager.Instance.treeSpeed1;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			rangeAmount = 0.02f * dmgAmount;
-			testAmount = 25 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			rangeAmount = 0.02f * shownLevel;
+			baseDmgPct = 25 * shownLevel;
 			title.text = "Static Volley";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Range: +" + rangeAmount.ToString ("f2") + "m");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to Speed towers only.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeFrost1, false);
 		} else if (selectedSkill == "Speed2") {
 			thisLevel = GameManager.Instance.treeSpeed2;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = dmgAmount;
-			testAmount = 25 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = shownLevel;
+			baseDmgPct = 25 * shownLevel;
 			title.text = "Foresight";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Crit Chance: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to Speed towers only.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeSpeed1, true);
 		} else if (selectedSkill == "Splash1") {
 			thisLevel = GameManager.Instance.treeSplash1;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = 5 * dmgAmount;
-			testAmount = 25 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = 5 * shownLevel;
+			baseDmgPct = 25 * shownLevel;
 			title.text = "Atonement";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Splash Dmg: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to Splash towers only.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeSpeed1, false);
 		} else if (selectedSkill == "Splash2") {
 			thisLevel = GameManager.Instance.treeSplash2;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			rangeAmount = 0.05f * dmgAmount;
-			testAmount = 25 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			rangeAmount = 0.05f * shownLevel;
+			baseDmgPct = 25 * shownLevel;
 			title.text = "Eruption";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Splash Range: +" + rangeAmount.ToString ("f2") + "m");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to Splash towers only.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeSplash1, true);
 		} else if (selectedSkill == "Poison1") {
 			thisLevel = GameManager.Instance.treePoison1;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = 5 * dmgAmount;
-			testAmount = 25 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = 5 * shownLevel;
+			baseDmgPct = 25 * shownLevel;
 			title.text = "Poison Surge";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Poison Dmg Effect: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to Poison towers only.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeSplash1, false);
 		} else if (selectedSkill == "Poison2") {
 			thisLevel = GameManager.Instance.treePoison2;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = 5 * dmgAmount;
-			testAmount = 25 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = 5 * shownLevel;
+			baseDmgPct = 25 * shownLevel;
 			title.text = "Venom Flare";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Poison Hit Speed: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to Poison towers only.");
 			doButtonDetails (thisLevel, GameManager.Instance.treePoison1, true);
 		} else if (selectedSkill == "Multi1") {
 			thisLevel = GameManager.Instance.treeMulti1;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			rangeAmount = 0.02f * dmgAmount;
-			testAmount = 25 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			rangeAmount = 0.02f * shownLevel;
+			baseDmgPct = 25 * shownLevel;
 			title.text = "Mystic Aim";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Range: +" + rangeAmount.ToString ("f2") + "m");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to Multi towers only.");
 			doButtonDetails (thisLevel, GameManager.Instance.treePoison1, false);
 		} else if (selectedSkill == "Multi2") {
 			thisLevel = GameManager.Instance.treeMulti2;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = 2 * dmgAmount;
-			testAmount = 25 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = 2 * shownLevel;
+			baseDmgPct = 25 * shownLevel;
 			title.text = "Triple Bolt";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("3rd Target Chance: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to Multi towers only.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeMulti1, true);
 		} else if (selectedSkill == "Sniper1") {
 			thisLevel = GameManager.Instance.treeSniper1;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = 150 * dmgAmount;
-			testAmount = 25 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = 150 * shownLevel;
+			baseDmgPct = 25 * shownLevel;
 			title.text = "Heavy Blast";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Base Dmg: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to Sniper towers only.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeMulti1, false);
 		} else if (selectedSkill == "Sniper2") {
 			thisLevel = GameManager.Instance.treeSniper2;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = dmgAmount;
-			testAmount = 25 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = shownLevel;
+			baseDmgPct = 25 * shownLevel;
 			title.text = "Paralysis";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Stun Chance: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to Sniper towers only.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeSniper1, true);
 		} else if (selectedSkill == "Chaos1") {
 			thisLevel = GameManager.Instance.treeChaos1;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = 20 * dmgAmount;
-			testAmount = 25 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = 20 * shownLevel;
+			baseDmgPct = 25 * shownLevel;
 			title.text = "Dishonored";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Boss Dmg: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to Chaos towers only.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeSniper1, false);
 		} else if (selectedSkill == "Chaos2") {
 			thisLevel = GameManager.Instance.treeChaos2;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = dmgAmount;
-			testAmount = 25 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = shownLevel;
+			baseDmgPct = 25 * shownLevel;
 			title.text = "Fatal Touch";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Bleed Chance: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to Chaos towers only.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeChaos1, true);
 		} else if (selectedSkill == "Support1") {
 			thisLevel = GameManager.Instance.treeSupport1;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = 50 * dmgAmount;
-			testAmount = 10 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = 50 * shownLevel;
+			baseDmgPct = 10 * shownLevel;
 			title.text = "Dark Assault";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Base Dmg: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to all towers.");
 			doButtonDetails (thisLevel, 1, false);
 		} else if (selectedSkill == "Support2") {
 			thisLevel = GameManager.Instance.treeSupport2;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = 50 * dmgAmount;
-			testAmount = 10 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = 50 * shownLevel;
+			baseDmgPct = 10 * shownLevel;
 			title.text = "Demonic Rage";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Crit Dmg: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to all towers.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeSupport1, false);
 		} else if (selectedSkill == "Support3") {
 			thisLevel = GameManager.Instance.treeSupport3;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = 10 * dmgAmount;
-			testAmount = 10 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = 10 * shownLevel;
+			baseDmgPct = 10 * shownLevel;
 			title.text = "Holy Magics";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			// This is the only stat shown without a percent sign, so it reads as a flat amount:
 			// level 2 shows "Mana: +20".
 			desc1.text = ("Mana: +" + pctAmount);
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to all towers.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeSupport2, false);
 		} else if (selectedSkill == "Support4") {
 			thisLevel = GameManager.Instance.treeSupport4;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = 25 * dmgAmount;
-			testAmount = 10 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = 25 * shownLevel;
+			baseDmgPct = 10 * shownLevel;
 			title.text = "Alchemist";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Gold Drop: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to all towers.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeSupport3, false);
 		} else if (selectedSkill == "Support5") {
 			thisLevel = GameManager.Instance.treeSupport5;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = 25 * dmgAmount;
-			testAmount = 10 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = 25 * shownLevel;
+			baseDmgPct = 10 * shownLevel;
 			title.text = "Goldrush";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Chest Gold: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to all towers.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeSupport4, false);
 		} else if (selectedSkill == "Support6") {
 			thisLevel = GameManager.Instance.treeSupport6;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = 5 * dmgAmount;
-			testAmount = 10 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = 5 * shownLevel;
+			baseDmgPct = 10 * shownLevel;
 			title.text = "Rune of Wealth";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Diamonds: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to all towers.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeSupport5, false);
 		} else if (selectedSkill == "Support7") {
 			thisLevel = GameManager.Instance.treeSupport7;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = 5 * dmgAmount;
-			testAmount = 10 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = 5 * shownLevel;
+			baseDmgPct = 10 * shownLevel;
 			title.text = "Mortality";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("Boss Dmg: +" + pctAmount + "%");
-			desc2.text = ("Base Dmg: +" + testAmount + "%");
+			desc2.text = ("Base Dmg: +" + baseDmgPct + "%");
 			applies.text = ("Applies to all towers.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeSupport6, false);
 		} else if (selectedSkill == "Support8") {
 			thisLevel = GameManager.Instance.treeSupport8;
-			dmgAmount = thisLevel;
-			if (dmgAmount < 1)
-				dmgAmount = 1;
-			pctAmount = 5 * dmgAmount;
-			testAmount = 10 * dmgAmount;
+			shownLevel = thisLevel;
+			if (shownLevel < 1)
+				shownLevel = 1;
+			pctAmount = 5 * shownLevel;
+			baseDmgPct = 10 * shownLevel;
 			title.text = "Equalizer";
-			levelText.text = ("Level " + dmgAmount);
+			levelText.text = ("Level " + shownLevel);
 			desc1.text = ("+Base dmg based on tiers:");
 			desc2.text = string.Empty;
 			// The tier bonuses scale linearly with level: at level 2 this shows +400% Tier1, +380%
 			// Tier2, +360% Tier3 and +20% Tier20.
-			int dmg1 = 200 * dmgAmount;
-			int dmg2 = 190 * dmgAmount;
-			int dmg3 = 180 * dmgAmount;
-			int dmg4 = 10 * dmgAmount;
+			int dmg1 = 200 * shownLevel;
+			int dmg2 = 190 * shownLevel;
+			int dmg3 = 180 * shownLevel;
+			int dmg4 = 10 * shownLevel;
 			desc3.text = ("+" + dmg1 + "% Tier1, +" + dmg2 + "% Tier2,\n+" + dmg3 + "% Tier3 .... +" + dmg4 + "% Tier20");
 			applies.text = ("Applies to all towers.");
 			doButtonDetails (thisLevel, GameManager.Instance.treeSupport7, false);
@@ -470,18 +470,18 @@ public class SkillTreeManager : MonoBehaviour {
 	/// yet. The button must have children named "Border" and "Level", or FindChild returns null and
 	/// the lookup throws.
 	/// </summary>
-	void updLevelAndBorder (Button theObject, int thisLevel, int prevLevel)
+	void updLevelAndBorder (Button treeButton, int thisLevel, int prevLevel)
 	{
 		if (thisLevel > 0) {
-			theObject.transform.FindChild ("Border").gameObject.GetComponent<Image> ().sprite = greenBorder;
+			treeButton.transform.FindChild ("Border").gameObject.GetComponent<Image> ().sprite = greenBorder;
 		} else {
 			if (prevLevel > 0) {
-				theObject.transform.FindChild ("Border").gameObject.GetComponent<Image> ().sprite = whiteBorder;
+				treeButton.transform.FindChild ("Border").gameObject.GetComponent<Image> ().sprite = whiteBorder;
 			} else {
-				theObject.transform.FindChild ("Border").gameObject.GetComponent<Image> ().sprite = greyBorder;
+				treeButton.transform.FindChild ("Border").gameObject.GetComponent<Image> ().sprite = greyBorder;
 			}
 		}
-		theObject.transform.FindChild ("Level").gameObject.GetComponent<Text> ().text = thisLevel.ToString ();
+		treeButton.transform.FindChild ("Level").gameObject.GetComponent<Text> ().text = thisLevel.ToString ();
 	}
 
 	/// <summary>

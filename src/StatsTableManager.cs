@@ -35,9 +35,9 @@ public class StatsTableManager : MonoBehaviour {
 		// The time is a whole number of seconds, and integer division drops the remainder. For
 		// example, 3725 gives 1 h, 2 min, 5 s, shown as 0001:02:05. Hours pad to at least four
 		// digits and grow past 9999.
-		int hours = (int)(time / 3600);
-		int mins = (int)(time / 60) % 60;
-		int seconds = (int)(time) % 60;
+		int hours = time / 3600;
+		int mins = (time / 60) % 60;
+		int seconds = time % 60;
 
 		string timeString = hours.ToString("D4")+":"+mins.ToString("D2")+":"+seconds.ToString("D2");
 
@@ -59,9 +59,9 @@ public class StatsTableManager : MonoBehaviour {
 		"\nRubies Earned: "+ GameManager.Instance.totalRubiesEarned.ToString("n0");
 
 		//ENEMIES
-		double baseHp = GameManager.Instance.enemyBaseHp * (1d - (0.01 * GameManager.Instance.bpDeceptionLevel));
+		double actualHp = GameManager.Instance.enemyBaseHp * (1d - (0.01 * GameManager.Instance.bpDeceptionLevel));
 
-		double baseGold = GameManager.Instance.getEnemyGoldDrop();
+		double actualGold = GameManager.Instance.getEnemyGoldDrop();
 
 		double chestGold = GameManager.Instance.getEnemyChestGold();
 
@@ -70,15 +70,15 @@ public class StatsTableManager : MonoBehaviour {
 		// Chest Gold is ten times the actual gold drop, not ten times enemyBaseGold.
 		enemiesText.text =
 		"Base HP: "+ UIManager.Instance.convertDoubleToString(GameManager.Instance.enemyBaseHp) + 
-		"\nActual HP: "+ UIManager.Instance.convertDoubleToString(baseHp) + 
+		"\nActual HP: "+ UIManager.Instance.convertDoubleToString(actualHp) + 
 		"\n\nEnemies Killed: "+ GameManager.Instance.achEnemiesKilled.ToString("n0") + 
 		"\nBosses Killed: "+ GameManager.Instance.achBossesKilled.ToString("n0") + 
 		"\nCritical Hits: "+ GameManager.Instance.achCritHits.ToString("n0") + 
 		"\n\nBase Gold Drop: "+ UIManager.Instance.convertDoubleToString(GameManager.Instance.enemyBaseGold) + 
-		"\nActual Gold Drop: "+ UIManager.Instance.convertDoubleToString(baseGold) + 
+		"\nActual Gold Drop: "+ UIManager.Instance.convertDoubleToString(actualGold) + 
 		"\n\nChests Dropped: "+ GameManager.Instance.achChestsFound.ToString("n0") + 
 		"\nChest Drop Chance: "+ GameManager.Instance.getChestChance().ToString("f2") + "%" + 
-		"\nBase Chest Gold: "+ UIManager.Instance.convertDoubleToString(baseGold * 10) + 
+		"\nBase Chest Gold: "+ UIManager.Instance.convertDoubleToString(actualGold * 10) + 
 		"\nActual Chest Gold: "+ UIManager.Instance.convertDoubleToString(chestGold);
 
 		//TOWER STATS

@@ -144,15 +144,15 @@ public class TowersTableManager : MonoBehaviour
 
 			//Panel Dmg
 			GameObject panelDmg = cell.transform.FindChild ("Panel Dmg").gameObject;
-			GameObject damgTitle = panelDmg.transform.FindChild ("Damage").gameObject;
-			damgTitle.GetComponent <Text>().text = "Damage: " + UIManager.Instance.convertDoubleToString (TowerManager.Instance.getTowerDmg (towerInt));
+			GameObject dmgTitle = panelDmg.transform.FindChild ("Damage").gameObject;
+			dmgTitle.GetComponent <Text>().text = "Damage: " + UIManager.Instance.convertDoubleToString (TowerManager.Instance.getTowerDmg (towerInt));
 			
 			GameObject dpsTitle = panelDmg.transform.FindChild ("DPS").gameObject;
 			dpsTitle.GetComponent <Text>().text = "DPS: " + UIManager.Instance.convertDoubleToString (TowerManager.Instance.getTowerDPS (towerInt));
 
 			GameObject killSliderObj = panelDmg.transform.FindChild ("Kill Slider").gameObject;
 			Slider killSlider = killSliderObj.GetComponent <Slider>();
-			getBonusKillInfo (towerInt, killSlider);
+			updateBonusKillSlider (towerInt, killSlider);
 
 
 
@@ -166,8 +166,8 @@ public class TowersTableManager : MonoBehaviour
 			GameObject range = panelOther.transform.FindChild ("Range").gameObject;
 			range.GetComponent <Text>().text = "Range: " + TowerManager.Instance.getTowerRange (towerInt).ToString("F2") + "m";
 
-			GameObject manaCost = panelOther.transform.FindChild ("Mana").gameObject;
-			manaCost.GetComponent <Text>().text = "Mana: " + TowerManager.Instance.getTowerMaxMana (towerInt);
+			GameObject maxMana = panelOther.transform.FindChild ("Mana").gameObject;
+			maxMana.GetComponent <Text>().text = "Mana: " + TowerManager.Instance.getTowerMaxMana (towerInt);
 
 			//Panel Types
 
@@ -193,7 +193,7 @@ public class TowersTableManager : MonoBehaviour
 	}
 
 
-	private void getBonusKillInfo (int towerNum, Slider killSlider)
+	private void updateBonusKillSlider (int towerNum, Slider killSlider)
 	{
 		int currBonus = 0;
 		int tmpKills = 0;

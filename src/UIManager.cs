@@ -200,7 +200,7 @@ public class UIManager : MonoBehaviour {
         enemyBaseHp *= (1 - 0.01 * GameManager.Instance.bpDeceptionLevel);
 
         // round addition
-        enemyBaseHp = Math.Round(enemyBaseHp, (int) 0);
+        enemyBaseHp = Math.Round(enemyBaseHp, 0);
 
         // High score amounts
         waveNumText.text = "Wave " + GameManager.Instance.waveNumber;
@@ -233,9 +233,9 @@ public class UIManager : MonoBehaviour {
             int orbsAmount = GameManager.Instance.getOrbsAmount(GameManager.Instance.waveNumber);
             prestigeOrbs.text = "+" + orbsAmount.ToString("n0");
 
-            float percentageLost = (GameManager.Instance.waveNumber-1f) * (0.1f + 0.01f*GameManager.Instance.bpPreservationLevel);
-            int intPercentageLost = (int) percentageLost;
-            reqPrestigeLevelPanelText.text = "You lose: your gold, Towers, and get set back to wave " + intPercentageLost + ".";
+            float setBackWave = (GameManager.Instance.waveNumber-1f) * (0.1f + 0.01f*GameManager.Instance.bpPreservationLevel);
+            int intSetBackWave = (int) setBackWave;
+            reqPrestigeLevelPanelText.text = "You lose: your gold, Towers, and get set back to wave " + intSetBackWave + ".";
 
             int prestigeAuraLevel = (GameManager.Instance.waveNumber-1)/15;
             prestigeAura.text = "+Level " + prestigeAuraLevel + " Aura";
@@ -1216,7 +1216,7 @@ public class UIManager : MonoBehaviour {
         tempGold *= goldMult;
 
         // round addition
-        tempGold = Math.Round(tempGold, (int) 0);
+        tempGold = Math.Round(tempGold, 0);
         GameManager.Instance.goldAmt += tempGold;
         GameManager.Instance.totalGoldEarned += tempGold;
 
@@ -1371,7 +1371,7 @@ public class UIManager : MonoBehaviour {
         }
 
         // orbs scale with the orbs boost
-        int rubyAmt = days;
+        int auraLevelAmt = days;
         int orbsAmt = days*GameManager.Instance.iapOrbsBoost;
 
         // avoid overflow
@@ -1381,9 +1381,9 @@ public class UIManager : MonoBehaviour {
         GameManager.Instance.orbsAmt += orbsAmt;
         GameManager.Instance.totalOrbsEarned += orbsAmt;
 
-        int amt = 5*days;
-        GameManager.Instance.rubiesAmt += amt;
-        GameManager.Instance.totalRubiesEarned += amt;
+        int rubyAmt = 5*days;
+        GameManager.Instance.rubiesAmt += rubyAmt;
+        GameManager.Instance.totalRubiesEarned += rubyAmt;
 
         GameObject daysTextObject = dailyPanel2.transform.Find("Consec Days Text").gameObject;
         daysTextObject.GetComponent<Text>().text = "Consecutive Days Played: " + GameManager.Instance.consecDaysPlayed;
@@ -1398,13 +1398,13 @@ public class UIManager : MonoBehaviour {
         killsTextObject.GetComponent<Text>().text = "+" + killAmt.ToString("n0") + " Kills (active towers)";
 
         GameObject auraTextObject = dailyPanel2.transform.Find("Aura Text").gameObject;
-        auraTextObject.GetComponent<Text>().text = "+ Level " + rubyAmt + " " + auraName;
+        auraTextObject.GetComponent<Text>().text = "+ Level " + auraLevelAmt + " " + auraName;
 
         GameObject orbsTextObject = dailyPanel2.transform.Find("Orb Text").gameObject;
         orbsTextObject.GetComponent<Text>().text = "+" + orbsAmt.ToString("n0");
 
         GameObject rubiesTextObject = dailyPanel2.transform.Find("Ruby Text").gameObject;
-        rubiesTextObject.GetComponent<Text>().text = "+" + amt;
+        rubiesTextObject.GetComponent<Text>().text = "+" + rubyAmt;
 
         GameManager.Instance.lastDailyDate = Convert.ToString(System.DateTime.Now);
     }
@@ -1413,12 +1413,10 @@ public class UIManager : MonoBehaviour {
     public double getIAPGoldAmt(double mult) {
         double goldAmt = GameManager.Instance.getEnemyGoldDrop();
         goldAmt *= mult;
-        goldAmt = Math.Round(goldAmt, (int) 0);
+        goldAmt = Math.Round(goldAmt, 0);
         return goldAmt;
     }
     public int getIAPGemsAmt(float mult) {
-        int gemsAmt = 0;
-
         // cant get free gems anymore than if you just prestiged
         int curWaveNumber = GameManager.Instance.achHighestWave+1;
         if(curWaveNumber < 51) {
@@ -1426,13 +1424,12 @@ public class UIManager : MonoBehaviour {
         }
         float tempGems = GameManager.Instance.getPrestigeGemsAmt(curWaveNumber);
         tempGems *= mult;
-        gemsAmt = (int)tempGems;
 
-        return gemsAmt;
+        return (int)tempGems;
     }
 
     // IAP instructions screen methods
-    private void closeIAPScreens() {
+    private void showIAPSuccess() {
         iapBg.SetActive(true);
         iapBg.GetComponent<Button>().enabled = true;
         iapBgText.gameObject.SetActive(true);
@@ -1444,7 +1441,7 @@ public class UIManager : MonoBehaviour {
     }
 
     public void IAPSkipAdsClicked() {
-        closeIAPScreens();
+        showIAPSuccess();
 
         SoundManager.Instance.playReward();
 
@@ -1468,7 +1465,7 @@ public class UIManager : MonoBehaviour {
         Debug.Log("purchase complete");
 
         // close instructions
-        closeIAPScreens();
+        showIAPSuccess();
 
         SoundManager.Instance.playReward();
 
@@ -1493,7 +1490,7 @@ public class UIManager : MonoBehaviour {
         Debug.Log("purchase complete");
 
         // close instructions
-        closeIAPScreens();
+        showIAPSuccess();
 
         SoundManager.Instance.playReward();
 
@@ -1518,7 +1515,7 @@ public class UIManager : MonoBehaviour {
         Debug.Log("purchase complete");
 
         // close instructions
-        closeIAPScreens();
+        showIAPSuccess();
 
         SoundManager.Instance.playReward();
 
@@ -1543,7 +1540,7 @@ public class UIManager : MonoBehaviour {
         Debug.Log("purchase complete");
 
         // close instructions
-        closeIAPScreens();
+        showIAPSuccess();
 
         SoundManager.Instance.playReward();
 
@@ -1568,7 +1565,7 @@ public class UIManager : MonoBehaviour {
         Debug.Log("purchase complete");
 
         // close instructions
-        closeIAPScreens();
+        showIAPSuccess();
 
         SoundManager.Instance.playReward();
 
@@ -1593,7 +1590,7 @@ public class UIManager : MonoBehaviour {
         Debug.Log("purchase complete");
 
         // close instructions
-        closeIAPScreens();
+        showIAPSuccess();
 
         SoundManager.Instance.playReward();
 
@@ -2176,15 +2173,15 @@ public class UIManager : MonoBehaviour {
         rewardObject1.GetComponent<Text>().text = string.Empty;
 
         // new aura
-        rewardObject2.GetComponent<Text>().text = "+ Level 5 " + IAPgetAuraName(5);
-        rewardObject3.GetComponent<Text>().text = "+ Level 5 " + IAPgetAuraName(5);
-        rewardObject4.GetComponent<Text>().text = "+ Level 5 " + IAPgetAuraName(5);
+        rewardObject2.GetComponent<Text>().text = "+ Level 5 " + IAPgiveRandomAura(5);
+        rewardObject3.GetComponent<Text>().text = "+ Level 5 " + IAPgiveRandomAura(5);
+        rewardObject4.GetComponent<Text>().text = "+ Level 5 " + IAPgiveRandomAura(5);
 
         rewardObject5.GetComponent<Text>().text = string.Empty;
         rewardObject6.GetComponent<Text>().text = string.Empty;
 
-        rewardObject7.GetComponent<Text>().text = "+ Level 5 " + IAPgetAuraName(5);
-        rewardObject8.GetComponent<Text>().text = "+ Level 5 " + IAPgetAuraName(5);
+        rewardObject7.GetComponent<Text>().text = "+ Level 5 " + IAPgiveRandomAura(5);
+        rewardObject8.GetComponent<Text>().text = "+ Level 5 " + IAPgiveRandomAura(5);
 
         rewardObject9.GetComponent<Text>().text = string.Empty;
         rewardObject10.GetComponent<Text>().text = string.Empty;
@@ -2238,16 +2235,16 @@ public class UIManager : MonoBehaviour {
         rewardObject1.GetComponent<Text>().text = string.Empty;
 
         // new aura
-        rewardObject2.GetComponent<Text>().text = "+ Level 10 " + IAPgetAuraName(10);
-        rewardObject3.GetComponent<Text>().text = "+ Level 10 " + IAPgetAuraName(10);
-        rewardObject4.GetComponent<Text>().text = "+ Level 10 " + IAPgetAuraName(10);
+        rewardObject2.GetComponent<Text>().text = "+ Level 10 " + IAPgiveRandomAura(10);
+        rewardObject3.GetComponent<Text>().text = "+ Level 10 " + IAPgiveRandomAura(10);
+        rewardObject4.GetComponent<Text>().text = "+ Level 10 " + IAPgiveRandomAura(10);
 
         rewardObject5.GetComponent<Text>().text = string.Empty;
         rewardObject6.GetComponent<Text>().text = string.Empty;
 
-        rewardObject7.GetComponent<Text>().text = "+ Level 10 " + IAPgetAuraName(10);
-        rewardObject8.GetComponent<Text>().text = "+ Level 10 " + IAPgetAuraName(10);
-        rewardObject9.GetComponent<Text>().text = "+ Level 10 " + IAPgetAuraName(10);
+        rewardObject7.GetComponent<Text>().text = "+ Level 10 " + IAPgiveRandomAura(10);
+        rewardObject8.GetComponent<Text>().text = "+ Level 10 " + IAPgiveRandomAura(10);
+        rewardObject9.GetComponent<Text>().text = "+ Level 10 " + IAPgiveRandomAura(10);
 
         rewardObject10.GetComponent<Text>().text = string.Empty;
         rewardImage1.SetActive(false);
@@ -2299,16 +2296,16 @@ public class UIManager : MonoBehaviour {
         rewardObject1.GetComponent<Text>().text = string.Empty;
 
         // new aura
-        rewardObject2.GetComponent<Text>().text = "+ Level 25 " + IAPgetAuraName(25);
-        rewardObject3.GetComponent<Text>().text = "+ Level 25 " + IAPgetAuraName(25);
-        rewardObject4.GetComponent<Text>().text = "+ Level 25 " + IAPgetAuraName(25);
-        rewardObject5.GetComponent<Text>().text = "+ Level 25 " + IAPgetAuraName(25);
+        rewardObject2.GetComponent<Text>().text = "+ Level 25 " + IAPgiveRandomAura(25);
+        rewardObject3.GetComponent<Text>().text = "+ Level 25 " + IAPgiveRandomAura(25);
+        rewardObject4.GetComponent<Text>().text = "+ Level 25 " + IAPgiveRandomAura(25);
+        rewardObject5.GetComponent<Text>().text = "+ Level 25 " + IAPgiveRandomAura(25);
 
         rewardObject6.GetComponent<Text>().text = string.Empty;
 
-        rewardObject7.GetComponent<Text>().text = "+ Level 25 " + IAPgetAuraName(25);
-        rewardObject8.GetComponent<Text>().text = "+ Level 25 " + IAPgetAuraName(25);
-        rewardObject9.GetComponent<Text>().text = "+ Level 25 " + IAPgetAuraName(25);
+        rewardObject7.GetComponent<Text>().text = "+ Level 25 " + IAPgiveRandomAura(25);
+        rewardObject8.GetComponent<Text>().text = "+ Level 25 " + IAPgiveRandomAura(25);
+        rewardObject9.GetComponent<Text>().text = "+ Level 25 " + IAPgiveRandomAura(25);
 
         rewardObject10.GetComponent<Text>().text = string.Empty;
         rewardImage1.SetActive(false);
@@ -2358,19 +2355,19 @@ public class UIManager : MonoBehaviour {
         GameObject rewardImage10 = panelAurasReward.transform.Find("Image10").gameObject;
 
         // new aura
-        rewardObject1.GetComponent<Text>().text = "+ Level 40 " + IAPgetAuraName(40);
-        rewardObject2.GetComponent<Text>().text = "+ Level 40 " + IAPgetAuraName(40);
-        rewardObject3.GetComponent<Text>().text = "+ Level 40 " + IAPgetAuraName(40);
-        rewardObject4.GetComponent<Text>().text = "+ Level 40 " + IAPgetAuraName(40);
+        rewardObject1.GetComponent<Text>().text = "+ Level 40 " + IAPgiveRandomAura(40);
+        rewardObject2.GetComponent<Text>().text = "+ Level 40 " + IAPgiveRandomAura(40);
+        rewardObject3.GetComponent<Text>().text = "+ Level 40 " + IAPgiveRandomAura(40);
+        rewardObject4.GetComponent<Text>().text = "+ Level 40 " + IAPgiveRandomAura(40);
 
-        rewardObject5.GetComponent<Text>().text = "+ Level 40 " + IAPgetAuraName(40);
-        rewardObject6.GetComponent<Text>().text = "+ Level 40 " + IAPgetAuraName(40);
+        rewardObject5.GetComponent<Text>().text = "+ Level 40 " + IAPgiveRandomAura(40);
+        rewardObject6.GetComponent<Text>().text = "+ Level 40 " + IAPgiveRandomAura(40);
 
-        rewardObject7.GetComponent<Text>().text = "+ Level 40 " + IAPgetAuraName(40);
-        rewardObject8.GetComponent<Text>().text = "+ Level 40 " + IAPgetAuraName(40);
-        rewardObject9.GetComponent<Text>().text = "+ Level 40 " + IAPgetAuraName(40);
+        rewardObject7.GetComponent<Text>().text = "+ Level 40 " + IAPgiveRandomAura(40);
+        rewardObject8.GetComponent<Text>().text = "+ Level 40 " + IAPgiveRandomAura(40);
+        rewardObject9.GetComponent<Text>().text = "+ Level 40 " + IAPgiveRandomAura(40);
 
-        rewardObject10.GetComponent<Text>().text = "+ Level 40 " + IAPgetAuraName(40);
+        rewardObject10.GetComponent<Text>().text = "+ Level 40 " + IAPgiveRandomAura(40);
 
         rewardImage1.SetActive(true);
         rewardImage2.SetActive(true);
@@ -2386,7 +2383,7 @@ public class UIManager : MonoBehaviour {
         rewardImage10.SetActive(true);
     }
 
-    private string IAPgetAuraName(int numLevels) {
+    private string IAPgiveRandomAura(int numLevels) {
         string auraName = string.Empty;
 
         int randomAura = UnityEngine.Random.Range(1,10);
