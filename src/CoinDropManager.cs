@@ -51,22 +51,22 @@ public class CoinDropManager : MonoBehaviour {
         // drop.
         if(spawnCounter >= 2.0f)
         {
-            GameObject particlePrefab;
+            GameObject particles;
 
             if(isBoss == false && isChest == false && isSkillActive == false)
             {
-                particlePrefab = Instantiate(explodeParticlesSmall);
+                particles = Instantiate(explodeParticlesSmall);
             } else
             {
-                particlePrefab = Instantiate(explodeParticlesBig);
+                particles = Instantiate(explodeParticlesBig);
             }
 
-            ParticleSystem ps = particlePrefab.GetComponent<ParticleSystem>();
+            ParticleSystem ps = particles.GetComponent<ParticleSystem>();
             // Particles are placed from localPosition but in world space, a quarter unit above the
             // drop.
             ps.transform.position = gameObject.transform.localPosition + new Vector3(0, 0.25f, 0);
             ps.Play();
-            Destroy(particlePrefab, 0.5f);
+            Destroy(particles, 0.5f);
 
             SoundManager.Instance.playCoin();
             CoinDroppedText txt = Instantiate(textToSpawn, gameObject.transform.position, Quaternion.identity);

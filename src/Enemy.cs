@@ -76,7 +76,7 @@ public class Enemy : MonoBehaviour
 	bool isPoisoned;
 	float poisonedTimer;
 	double poisonDamage;
-	float timeStaysPoisoned;
+	float poisonElapsed;
 
 	//Bleed
 	bool isBleeding;
@@ -165,128 +165,128 @@ public class Enemy : MonoBehaviour
 	{
 		// Each Shaman's Spirit level raises every skill bonus by 5%; level 4 turns a 0.5 bonus
 		// into 0.6.
-		float multCtrl=1f+(0.05f*GameManager.Instance.bpShamansSpiritLevel);
+		float spiritMult=1f+(0.05f*GameManager.Instance.bpShamansSpiritLevel);
 
 		float extraTowerMult=1f;
 		// Knight, Sharpshooter and MageTower skills boost damage from every tower, not only their
 		// own.
 		if (TowerManager.Instance.skill1Knight.isActive) {
-			extraTowerMult += (0.5f * multCtrl);
+			extraTowerMult += (0.5f * spiritMult);
 		}
 		if (TowerManager.Instance.skill2Snowblower.isActive) {
 			if (tower == TowerType.Snowblower) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			} else if (tower == TowerType.IceGiant) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}else if (tower == TowerType.Cyclops) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}else if (tower == TowerType.RocketTurret) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}else if (tower == TowerType.IceRhino) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}
 		}
 		if (TowerManager.Instance.skill1AxeThrower.isActive) {
 			if (tower == TowerType.AxeThrower) {
-				extraTowerMult += (1.0f * multCtrl);
+				extraTowerMult += (1.0f * spiritMult);
 			} 
 		}
 		if (TowerManager.Instance.skill1Giant.isActive) {
 			if (tower == TowerType.Giant) {
-				extraTowerMult += (2.0f * multCtrl);
+				extraTowerMult += (2.0f * spiritMult);
 			} 
 		}
 		if (TowerManager.Instance.skill1Marine.isActive) {
 			if (tower == TowerType.Marine) {
-				extraTowerMult += (1.0f * multCtrl);
+				extraTowerMult += (1.0f * spiritMult);
 			} 
 		}
 		if (TowerManager.Instance.skill2IceGiant.isActive) {
 			if (tower == TowerType.IceGiant) {
-				extraTowerMult += (1.0f * multCtrl);
+				extraTowerMult += (1.0f * spiritMult);
 			} 
 		}
 		if (TowerManager.Instance.skill2Golem.isActive) {
 			if (tower == TowerType.Giant) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			} else if (tower == TowerType.Golem) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			} else if (tower == TowerType.Tank) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}else if (tower == TowerType.IceRhino) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}
 		}
 		if (TowerManager.Instance.skill2Compsognathus.isActive) {
 			if (tower == TowerType.Compsognathus) {
 				// Bonus applies only when a Compsognathus hits a boss.
 				if(type == EnemyType.Boss){
-					extraTowerMult += (1.0f * multCtrl);
+					extraTowerMult += (1.0f * spiritMult);
 				}
 			} 
 		}
 		if (TowerManager.Instance.skill1Sharpshooter.isActive) {
-			extraTowerMult += (1.0f * multCtrl);
+			extraTowerMult += (1.0f * spiritMult);
 		}
 		if (TowerManager.Instance.skill1DragonBoar.isActive) {
 			if (tower == TowerType.Spider) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			} else if (tower == TowerType.Compsognathus) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			} else if (tower == TowerType.DragonBoar) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			} else if (tower == TowerType.Tank) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}else if (tower == TowerType.ForestGuard) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}else if (tower == TowerType.MageTower) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}
 		}
 		if (TowerManager.Instance.skill1Cyclops.isActive) {
 			if(type == EnemyType.Boss){
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}
 		}
 		if (TowerManager.Instance.skill2Cyclops.isActive) {
 			if (tower == TowerType.AxeThrower) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			} else if (tower == TowerType.Golem) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			} else if (tower == TowerType.Cyclops) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			} else if (tower == TowerType.Flamethrower) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}else if (tower == TowerType.RocketTurret) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}else if (tower == TowerType.ForestGuard) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}else if (tower == TowerType.MageTower) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}
 		}
 		if (TowerManager.Instance.skill1Flamethrower.isActive) {
 			if (tower == TowerType.Turret) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			} else if (tower == TowerType.Sharpshooter) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			} else if (tower == TowerType.DragonBoar) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			} else if (tower == TowerType.Flamethrower) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}else if (tower == TowerType.RocketTurret) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}else if (tower == TowerType.ForestGuard) {
-				extraTowerMult += (0.5f * multCtrl);
+				extraTowerMult += (0.5f * spiritMult);
 			}
 		}
 		if (TowerManager.Instance.skill2RocketTurret.isActive) {
 			if (tower == TowerType.RocketTurret) {
-				extraTowerMult += (1.0f * multCtrl);
+				extraTowerMult += (1.0f * spiritMult);
 			}
 		}
 		if (TowerManager.Instance.skill1MageTower.isActive) {
-				extraTowerMult += (2.5f * multCtrl);
+				extraTowerMult += (2.5f * spiritMult);
 		}
 
 		float extraBossMult=1f;
@@ -295,8 +295,7 @@ public class Enemy : MonoBehaviour
 			// rather than adding to it.
 			extraBossMult +=(0.05f*GameManager.Instance.treeSupport7);
 		}
-		float extraMult = extraBossMult * extraTowerMult;	
-		amountOfDamage *= extraMult;
+		amountOfDamage *= extraBossMult * extraTowerMult;
 
 		// Damage is rounded to whole points, so hits under 0.5 after scaling deal nothing.
 		amountOfDamage = System.Math.Round (amountOfDamage, 0);
@@ -338,23 +337,23 @@ public class Enemy : MonoBehaviour
 		float splashRange = 1.5f;
 		double splashDmgMult = 0.5;
 
-		float multCtrl=1f+(0.05f*GameManager.Instance.bpShamansSpiritLevel);
+		float spiritMult=1f+(0.05f*GameManager.Instance.bpShamansSpiritLevel);
 
 		if (TowerManager.Instance.skill1Giant.isActive) {
 			if (tower == TowerType.Giant) {
-				splashRange += (1.0f*multCtrl);
+				splashRange += (1.0f*spiritMult);
 			} 
 		}
 		if (TowerManager.Instance.skill1Tank.isActive) {
 			if (tower == TowerType.Tank) {
 				// Tank skill replaces the splash fraction rather than adding to it; treeSplash1 is
 				// added after.
-				splashDmgMult = (1.0f*multCtrl);
+				splashDmgMult = (1.0f*spiritMult);
 			} 
 		}
 		if (TowerManager.Instance.skill2Tank.isActive) {
 			if (tower == TowerType.Tank) {
-				splashRange += (1.0f*multCtrl);
+				splashRange += (1.0f*spiritMult);
 			} 
 		}
 		// Example: treeSplash1 level 4 raises 0.5 to 0.7 of the hit.
@@ -482,14 +481,14 @@ public class Enemy : MonoBehaviour
 				updateEnemySpeed ();
 			}
 		}
-		// Poison ticks every poisSpeed seconds and ends 3 s after the last refresh. Example:
+		// Poison ticks every poisonTickSecs seconds and ends 3 s after the last refresh. Example:
 		// treePoison2 level 4 gives ticks every 0.8 s.
 		if (isPoisoned) {
 			poisonedTimer += Time.deltaTime;
-			timeStaysPoisoned += Time.deltaTime;
+			poisonElapsed += Time.deltaTime;
 
-			float poisSpeed = 1f - (0.05f * GameManager.Instance.treePoison2);
-			if (poisonedTimer >= poisSpeed) {
+			float poisonTickSecs = 1f - (0.05f * GameManager.Instance.treePoison2);
+			if (poisonedTimer >= poisonTickSecs) {
 				// Poison ticks pass through TakeDamage, so active skill multipliers also scale
 				// them.
 				TakeDamage (poisonDamage, poisonerTower);
@@ -501,7 +500,7 @@ public class Enemy : MonoBehaviour
 				Destroy (poisonEffect, 0.5f);
 			}
 
-			if (timeStaysPoisoned >= 3f) {
+			if (poisonElapsed >= 3f) {
 				poisonedTimer = 0f;
 				poisonDamage = 0;
 				isPoisoned = false;
@@ -678,8 +677,7 @@ public class Enemy : MonoBehaviour
 	void OnGotToLastWayPoint ()
 	{
 		if (type != EnemyType.Boss) {
-			Vector3 targetLocation = WayPointManager.Instance.WayPoints [0].position;
-			transform.position = targetLocation;
+			transform.position = WayPointManager.Instance.WayPoints [0].position;
 			wayPointIndex = 0;
 		} else {
 			Destroy (frostEffect);
@@ -736,7 +734,7 @@ public class Enemy : MonoBehaviour
 			if ((isPoisoned == false) || (poisonedTimer == 0.0f)) {
 				poisonedTimer = 0.0f;
 			}
-			timeStaysPoisoned = 0.0f;
+			poisonElapsed = 0.0f;
 			isPoisoned = true;
 		}
 		updateEnemySpeed ();

@@ -136,29 +136,29 @@ public class EquipmentManager : MonoBehaviour {
 	/// </summary>
 	public void loadTowerEquips ()
 	{
-		getEquipStats(this.tower1Equip, GameManager.Instance.tower1EquipName, GameManager.Instance.tower1EquipRarity, GameManager.Instance.tower1EquipTier, GameManager.Instance.tower1EquipLevel);
-		getEquipStats(this.tower2Equip, GameManager.Instance.tower2EquipName, GameManager.Instance.tower2EquipRarity, GameManager.Instance.tower2EquipTier, GameManager.Instance.tower2EquipLevel);
-		getEquipStats(this.tower3Equip, GameManager.Instance.tower3EquipName, GameManager.Instance.tower3EquipRarity, GameManager.Instance.tower3EquipTier, GameManager.Instance.tower3EquipLevel);
-		getEquipStats(this.tower4Equip, GameManager.Instance.tower4EquipName, GameManager.Instance.tower4EquipRarity, GameManager.Instance.tower4EquipTier, GameManager.Instance.tower4EquipLevel);
-		getEquipStats(this.tower5Equip, GameManager.Instance.tower5EquipName, GameManager.Instance.tower5EquipRarity, GameManager.Instance.tower5EquipTier, GameManager.Instance.tower5EquipLevel);
-		getEquipStats(this.tower6Equip, GameManager.Instance.tower6EquipName, GameManager.Instance.tower6EquipRarity, GameManager.Instance.tower6EquipTier, GameManager.Instance.tower6EquipLevel);
-		getEquipStats(this.tower7Equip, GameManager.Instance.tower7EquipName, GameManager.Instance.tower7EquipRarity, GameManager.Instance.tower7EquipTier, GameManager.Instance.tower7EquipLevel);
-		getEquipStats(this.tower8Equip, GameManager.Instance.tower8EquipName, GameManager.Instance.tower8EquipRarity, GameManager.Instance.tower8EquipTier, GameManager.Instance.tower8EquipLevel);
-		getEquipStats(this.tower9Equip, GameManager.Instance.tower9EquipName, GameManager.Instance.tower9EquipRarity, GameManager.Instance.tower9EquipTier, GameManager.Instance.tower9EquipLevel);
-		getEquipStats(this.tower10Equip, GameManager.Instance.tower10EquipName, GameManager.Instance.tower10EquipRarity, GameManager.Instance.tower10EquipTier, GameManager.Instance.tower10EquipLevel);
-		getEquipStats(this.tower11Equip, GameManager.Instance.tower11EquipName, GameManager.Instance.tower11EquipRarity, GameManager.Instance.tower11EquipTier, GameManager.Instance.tower11EquipLevel);
-		getEquipStats(this.tower12Equip, GameManager.Instance.tower12EquipName, GameManager.Instance.tower12EquipRarity, GameManager.Instance.tower12EquipTier, GameManager.Instance.tower12EquipLevel);
-		getEquipStats(this.tower13Equip, GameManager.Instance.tower13EquipName, GameManager.Instance.tower13EquipRarity, GameManager.Instance.tower13EquipTier, GameManager.Instance.tower13EquipLevel);
-		getEquipStats(this.tower14Equip, GameManager.Instance.tower14EquipName, GameManager.Instance.tower14EquipRarity, GameManager.Instance.tower14EquipTier, GameManager.Instance.tower14EquipLevel);
-		getEquipStats(this.tower15Equip, GameManager.Instance.tower15EquipName, GameManager.Instance.tower15EquipRarity, GameManager.Instance.tower15EquipTier, GameManager.Instance.tower15EquipLevel);
-		getEquipStats(this.tower16Equip, GameManager.Instance.tower16EquipName, GameManager.Instance.tower16EquipRarity, GameManager.Instance.tower16EquipTier, GameManager.Instance.tower16EquipLevel);
-		getEquipStats(this.tower17Equip, GameManager.Instance.tower17EquipName, GameManager.Instance.tower17EquipRarity, GameManager.Instance.tower17EquipTier, GameManager.Instance.tower17EquipLevel);
-		getEquipStats(this.tower18Equip, GameManager.Instance.tower18EquipName, GameManager.Instance.tower18EquipRarity, GameManager.Instance.tower18EquipTier, GameManager.Instance.tower18EquipLevel);
-		getEquipStats(this.tower19Equip, GameManager.Instance.tower19EquipName, GameManager.Instance.tower19EquipRarity, GameManager.Instance.tower19EquipTier, GameManager.Instance.tower19EquipLevel);
-		getEquipStats(this.tower20Equip, GameManager.Instance.tower20EquipName, GameManager.Instance.tower20EquipRarity, GameManager.Instance.tower20EquipTier, GameManager.Instance.tower20EquipLevel);
+		setEquipStats(this.tower1Equip, GameManager.Instance.tower1EquipName, GameManager.Instance.tower1EquipRarity, GameManager.Instance.tower1EquipTier, GameManager.Instance.tower1EquipLevel);
+		setEquipStats(this.tower2Equip, GameManager.Instance.tower2EquipName, GameManager.Instance.tower2EquipRarity, GameManager.Instance.tower2EquipTier, GameManager.Instance.tower2EquipLevel);
+		setEquipStats(this.tower3Equip, GameManager.Instance.tower3EquipName, GameManager.Instance.tower3EquipRarity, GameManager.Instance.tower3EquipTier, GameManager.Instance.tower3EquipLevel);
+		setEquipStats(this.tower4Equip, GameManager.Instance.tower4EquipName, GameManager.Instance.tower4EquipRarity, GameManager.Instance.tower4EquipTier, GameManager.Instance.tower4EquipLevel);
+		setEquipStats(this.tower5Equip, GameManager.Instance.tower5EquipName, GameManager.Instance.tower5EquipRarity, GameManager.Instance.tower5EquipTier, GameManager.Instance.tower5EquipLevel);
+		setEquipStats(this.tower6Equip, GameManager.Instance.tower6EquipName, GameManager.Instance.tower6EquipRarity, GameManager.Instance.tower6EquipTier, GameManager.Instance.tower6EquipLevel);
+		setEquipStats(this.tower7Equip, GameManager.Instance.tower7EquipName, GameManager.Instance.tower7EquipRarity, GameManager.Instance.tower7EquipTier, GameManager.Instance.tower7EquipLevel);
+		setEquipStats(this.tower8Equip, GameManager.Instance.tower8EquipName, GameManager.Instance.tower8EquipRarity, GameManager.Instance.tower8EquipTier, GameManager.Instance.tower8EquipLevel);
+		setEquipStats(this.tower9Equip, GameManager.Instance.tower9EquipName, GameManager.Instance.tower9EquipRarity, GameManager.Instance.tower9EquipTier, GameManager.Instance.tower9EquipLevel);
+		setEquipStats(this.tower10Equip, GameManager.Instance.tower10EquipName, GameManager.Instance.tower10EquipRarity, GameManager.Instance.tower10EquipTier, GameManager.Instance.tower10EquipLevel);
+		setEquipStats(this.tower11Equip, GameManager.Instance.tower11EquipName, GameManager.Instance.tower11EquipRarity, GameManager.Instance.tower11EquipTier, GameManager.Instance.tower11EquipLevel);
+		setEquipStats(this.tower12Equip, GameManager.Instance.tower12EquipName, GameManager.Instance.tower12EquipRarity, GameManager.Instance.tower12EquipTier, GameManager.Instance.tower12EquipLevel);
+		setEquipStats(this.tower13Equip, GameManager.Instance.tower13EquipName, GameManager.Instance.tower13EquipRarity, GameManager.Instance.tower13EquipTier, GameManager.Instance.tower13EquipLevel);
+		setEquipStats(this.tower14Equip, GameManager.Instance.tower14EquipName, GameManager.Instance.tower14EquipRarity, GameManager.Instance.tower14EquipTier, GameManager.Instance.tower14EquipLevel);
+		setEquipStats(this.tower15Equip, GameManager.Instance.tower15EquipName, GameManager.Instance.tower15EquipRarity, GameManager.Instance.tower15EquipTier, GameManager.Instance.tower15EquipLevel);
+		setEquipStats(this.tower16Equip, GameManager.Instance.tower16EquipName, GameManager.Instance.tower16EquipRarity, GameManager.Instance.tower16EquipTier, GameManager.Instance.tower16EquipLevel);
+		setEquipStats(this.tower17Equip, GameManager.Instance.tower17EquipName, GameManager.Instance.tower17EquipRarity, GameManager.Instance.tower17EquipTier, GameManager.Instance.tower17EquipLevel);
+		setEquipStats(this.tower18Equip, GameManager.Instance.tower18EquipName, GameManager.Instance.tower18EquipRarity, GameManager.Instance.tower18EquipTier, GameManager.Instance.tower18EquipLevel);
+		setEquipStats(this.tower19Equip, GameManager.Instance.tower19EquipName, GameManager.Instance.tower19EquipRarity, GameManager.Instance.tower19EquipTier, GameManager.Instance.tower19EquipLevel);
+		setEquipStats(this.tower20Equip, GameManager.Instance.tower20EquipName, GameManager.Instance.tower20EquipRarity, GameManager.Instance.tower20EquipTier, GameManager.Instance.tower20EquipLevel);
 	}
 
-	public void getEquipStats (Equipment eEquip, string eName, string eRarity, int eTier, int eLevel)
+	public void setEquipStats (Equipment eEquip, string eName, string eRarity, int eTier, int eLevel)
 	{
 		eEquip.title = eName;
 		eEquip.rarity = eRarity;
@@ -859,7 +859,7 @@ public class EquipmentManager : MonoBehaviour {
 	/// </summary>
 	void getNewEquip ()
 	{
-		// If the type roll matched no case, name would stay empty, and getEquipStats would give an
+		// If the type roll matched no case, name would stay empty, and setEquipStats would give an
 		// item with no stats and the Nothing icon.
 		string name = string.Empty;
 		string rarity = string.Empty;
@@ -947,7 +947,7 @@ public class EquipmentManager : MonoBehaviour {
 			eTier = 20;
 		}
 
-		this.getEquipStats (this.newEquipToClaim, name, rarity, eTier, eLevel);
+		this.setEquipStats (this.newEquipToClaim, name, rarity, eTier, eLevel);
 	}
 
 	/// <summary>

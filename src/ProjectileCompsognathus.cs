@@ -10,7 +10,7 @@ public class ProjectileCompsognathus : FollowingProjectile {
 	protected override void OnHitEnemy(){
 		if(enemyToFollow != null){
 			// Boss multiplier. With treeChaos1 at 0 it is 3, and each point adds 0.2.
-			float chaos1Percent = 3 + (0.2f * GameManager.Instance.treeChaos1);
+			float bossMult = 3 + (0.2f * GameManager.Instance.treeChaos1);
 			int rand2 = Random.Range(0, 100);
 			// treeChaos2 is used directly as the percent chance to bleed.
 			if(rand2 < GameManager.Instance.treeChaos2) { //can bleed enemy
@@ -26,7 +26,7 @@ public class ProjectileCompsognathus : FollowingProjectile {
 			// The boss multiplier is applied after the crit, so a crit on a boss is multiplied
 			// too. Poison is then based on the multiplied damage.
 			if(enemyToFollow.type == EnemyType.Boss) {
-				damage = damage * chaos1Percent;
+				damage = damage * bossMult;
 			}
 
 			enemyToFollow.TakeDamage(damage, TowerType.Compsognathus);

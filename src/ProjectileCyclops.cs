@@ -10,7 +10,7 @@ public class ProjectileCyclops : FollowingProjectile {
 	protected override void OnHitEnemy(){
 		if(enemyToFollow != null){
 			// Boss multiplier of 3 + 0.2 per treeChaos1 point, applied after any crit.
-			float chaos1Percent = 3 + (0.2f * GameManager.Instance.treeChaos1);
+			float bossMult = 3 + (0.2f * GameManager.Instance.treeChaos1);
 			int rand2 = Random.Range(0, 100);
 			if(rand2 < GameManager.Instance.treeChaos2) { //can bleed enemy
 				enemyToFollow.bleedEnemy(TowerType.Cyclops);
@@ -23,7 +23,7 @@ public class ProjectileCyclops : FollowingProjectile {
 			}
 
 			if(enemyToFollow.type == EnemyType.Boss) {
-				damage = damage * chaos1Percent;
+				damage = damage * bossMult;
 			}
 
 			enemyToFollow.TakeDamage(damage, TowerType.Cyclops);

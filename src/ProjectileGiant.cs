@@ -15,7 +15,7 @@ public class ProjectileGiant : FollowingProjectile {
 		if(enemyToFollow != null){
 			//instantiate particle
 			if(TowerManager.Instance.skill1Giant.isActive) {
-				GameObject particle = Instantiate(TowerManager.Instance.splashDmgFireParticles) as GameObject;
+				GameObject particle = Instantiate(TowerManager.Instance.splashDmgFireParticles);
 				particle.transform.position = new Vector3 (enemyToFollow.transform.position.x, 0.65f, enemyToFollow.transform.position.z);
 				Destroy(particle, 3.5f);
 			}

@@ -12,7 +12,7 @@ public class ProjectileIceRhino : FollowingProjectile {
 	/// </summary>
 	protected override void OnHitEnemy(){
 		if(enemyToFollow != null){
-			float chaos1Percent = 3 + (0.2f * GameManager.Instance.treeChaos1);
+			float bossMult = 3 + (0.2f * GameManager.Instance.treeChaos1);
 			int rand2 = Random.Range(0, 100);
 			if(rand2 < GameManager.Instance.treeChaos2) { //can bleed enemy
 				enemyToFollow.bleedEnemy(TowerType.IceRhino);
@@ -25,7 +25,7 @@ public class ProjectileIceRhino : FollowingProjectile {
 
 			// Particles only. Splash is applied on every hit regardless of the skill.
 			if(TowerManager.Instance.skill1IceRhino.isActive) {
-				GameObject particle = Instantiate(TowerManager.Instance.splashDmgLightParticles) as GameObject;
+				GameObject particle = Instantiate(TowerManager.Instance.splashDmgLightParticles);
 				particle.transform.position = new Vector3 (enemyToFollow.transform.position.x, 0.65f, enemyToFollow.transform.position.z);
 				Destroy(particle, 2.5f);
 			}
@@ -39,7 +39,7 @@ public class ProjectileIceRhino : FollowingProjectile {
 			// The multiplier is applied before the hit, frost and splash, so the splash also
 			// carries the boss bonus.
 			if(enemyToFollow.type == EnemyType.Boss) {
-				damage = damage * chaos1Percent;
+				damage = damage * bossMult;
 			}
 
 			enemyToFollow.TakeDamage(damage, TowerType.IceRhino);

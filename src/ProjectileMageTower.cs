@@ -11,7 +11,7 @@ public class ProjectileMageTower : FollowingProjectile {
 		if(enemyToFollow != null){
 			// Boss multiplier 3 + 0.2 per treeChaos1 point. Poison uses the damage after it is
 			// applied.
-			float chaos1Percent = 3 + (0.2f * GameManager.Instance.treeChaos1);
+			float bossMult = 3 + (0.2f * GameManager.Instance.treeChaos1);
 			int rand2 = Random.Range(0, 100);
 			if(rand2 < GameManager.Instance.treeChaos2) { //can bleed enemy
 				enemyToFollow.bleedEnemy(TowerType.MageTower);
@@ -24,7 +24,7 @@ public class ProjectileMageTower : FollowingProjectile {
 			}
 
 			if(enemyToFollow.type == EnemyType.Boss) {
-				damage = damage * chaos1Percent;
+				damage = damage * bossMult;
 			}
 
 			enemyToFollow.TakeDamage(damage, TowerType.MageTower);

@@ -63,30 +63,30 @@ public class WaveManager : MonoBehaviour
             numberOfEnemiesSpawn++;
             // Remainders 1 to 5 select pools 1 to 5, and 6 to 9 and 0 repeat them, e.g. wave 13
             // uses pool 3.
-            int thirteenWaveRepeat = GameManager.Instance.waveNumber % 10;//repeats all enemy types every 10 waves
-            if (thirteenWaveRepeat == 1 || thirteenWaveRepeat == 6)
+            int waveInCycle = GameManager.Instance.waveNumber % 10;//repeats all enemy types every 10 waves
+            if (waveInCycle == 1 || waveInCycle == 6)
             {
                 // The int Range excludes its maximum, and indexing an empty pool throws, so each
                 // pool needs at least one prefab.
                 int enemyNumberWave1 = UnityEngine.Random.Range(0, enemiesWave1.Count);
                 enemiesToSpawn.listOfEnemies.Add(enemiesWave1[enemyNumberWave1]);
             }
-            else if(thirteenWaveRepeat == 2 || thirteenWaveRepeat == 7)
+            else if(waveInCycle == 2 || waveInCycle == 7)
             {
                 int enemyNumberWave2 = UnityEngine.Random.Range(0, enemiesWave2.Count);
                 enemiesToSpawn.listOfEnemies.Add(enemiesWave2[enemyNumberWave2]);
             }
-            else if(thirteenWaveRepeat == 3 || thirteenWaveRepeat == 8)
+            else if(waveInCycle == 3 || waveInCycle == 8)
             {
                 int enemyNumberWave3 = UnityEngine.Random.Range(0, enemiesWave3.Count);
                 enemiesToSpawn.listOfEnemies.Add(enemiesWave3[enemyNumberWave3]);
             }
-            else if(thirteenWaveRepeat == 4 || thirteenWaveRepeat == 9)
+            else if(waveInCycle == 4 || waveInCycle == 9)
             {
                 int enemyNumberWave4 = UnityEngine.Random.Range(0, enemiesWave4.Count);
                 enemiesToSpawn.listOfEnemies.Add(enemiesWave4[enemyNumberWave4]);
             }
-            else if (thirteenWaveRepeat == 5 || thirteenWaveRepeat == 0)
+            else if (waveInCycle == 5 || waveInCycle == 0)
             {
                 int enemyNumberWave5 = UnityEngine.Random.Range(0, enemiesWave5.Count);
                 enemiesToSpawn.listOfEnemies.Add(enemiesWave5[enemyNumberWave5]);
@@ -104,12 +104,12 @@ public class WaveManager : MonoBehaviour
         {
             spawnCounter += Time.deltaTime;
             // One spawn per second, or one every half second with speed boost on.
-            float speedBoostCheck = 1f;
+            float spawnInterval = 1f;
             if (GameManager.Instance.speedBoostOn == 1)
             {
-                speedBoostCheck /= 2;
+                spawnInterval /= 2;
             }
-            if (spawnCounter >= speedBoostCheck)
+            if (spawnCounter >= spawnInterval)
             {
                 // Time past the interval is dropped rather than carried into the next spawn.
                 spawnCounter = 0;
@@ -137,24 +137,24 @@ public class WaveManager : MonoBehaviour
                             SoundManager.Instance.playBoss();
                             // The boss is picked with the same remainder mapping CreateWave uses
                             // for pools.
-                            int thirteenWaveRepeat = GameManager.Instance.waveNumber % 10;//repeats all enemy types every 10 waves
-                            if (thirteenWaveRepeat == 1 || thirteenWaveRepeat == 6)
+                            int waveInCycle = GameManager.Instance.waveNumber % 10;//repeats all enemy types every 10 waves
+                            if (waveInCycle == 1 || waveInCycle == 6)
                             {
                                 Instantiate(bossWave1, WayPointManager.Instance.GetSpawnPosition(0), Quaternion.identity);
                             }
-                            else if(thirteenWaveRepeat == 2 || thirteenWaveRepeat == 7)
+                            else if(waveInCycle == 2 || waveInCycle == 7)
                             {
                                 Instantiate(bossWave2, WayPointManager.Instance.GetSpawnPosition(0), Quaternion.identity);
                             }
-                            else if(thirteenWaveRepeat == 3 || thirteenWaveRepeat == 8)
+                            else if(waveInCycle == 3 || waveInCycle == 8)
                             {
                                 Instantiate(bossWave3, WayPointManager.Instance.GetSpawnPosition(0), Quaternion.identity);
                             }
-                            else if(thirteenWaveRepeat == 4 || thirteenWaveRepeat == 9)
+                            else if(waveInCycle == 4 || waveInCycle == 9)
                             {
                                 Instantiate(bossWave4, WayPointManager.Instance.GetSpawnPosition(0), Quaternion.identity);
                             }
-                            else if(thirteenWaveRepeat == 5 || thirteenWaveRepeat == 0)
+                            else if(waveInCycle == 5 || waveInCycle == 0)
                             {
                                 Instantiate(bossWave5, WayPointManager.Instance.GetSpawnPosition(0), Quaternion.identity);
                             }
